@@ -1,0 +1,63 @@
+using ralveRen.ViewModels.Base;
+using ralveRen.ViewModels.Tasks;
+using ralveRen.Views;
+using ralveRen.Views.Mall;
+using ralveRen.Views.Tasks;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Xamarin.Forms;
+
+namespace ralveRen
+{
+    public partial class AppShell : Xamarin.Forms.Shell
+    {
+        public AppShell()
+        {
+            InitializeComponent();
+
+            Routing.RegisterRoute("tasks/details", typeof(TaskDetailsPage));
+            // The route string is spelled "scheduel", and the "Task" handler below navigates with
+            // that same spelling, so both must change together.
+            Routing.RegisterRoute("tasks/scheduel", typeof(SchedulePage));
+            Routing.RegisterRoute("talk", typeof(TalkPage));
+            Routing.RegisterRoute("mall", typeof(SalesPage));
+            Routing.RegisterRoute("history", typeof(HistoryPage));
+            // The subscriber is this shell and the sender type is Object, so any publisher using
+            // the key "Hi" with a string shows that string as an alert.
+            MessagingCenter.Subscribe<Object, string>(this, "Hi", async (sender, args) =>
+            {
+                await DisplayAlert("操作提示", args, "确定");
+            });
+            MessagingCenter.Subscribe<Object, string>(this, "Task", async (sender, args) =>
+            {
+                // Guid.Parse throws on a payload that is not a GUID, and the exception escapes
+                // this async handler.
+                Guid taskId = Guid.Parse(args);
+                await Shell.Current.GoToAsync($"tasks/scheduel?id={taskId}");
+            });
+            MessagingCenter.Subscribe<object, IDictionary<string, string>>(this, "Payed", async (sender, args) =>
+            {
+                StringBuilder stringBuilder = new StringBuilder();
+                foreach (var key in args.Keys)
+                {
+                    string name = key;
+                    string value = args[key];
+                    stringBuilder.Append(name);
+                    stringBuilder.Append(":");
+                    stringBuilder.Append(value);
+                    stringBuilder.Append(",");
+                }
+                // The check is a substring match over the joined "key:value," text, so "10000"
+                // counts anywhere, in any key or value, not only in one status field.
+                if (stringBuilder.ToString().Contains("10000"))
+                    await DisplayAlert("操作提示", "支付成功！", "确定");
+                else
+                    await DisplayAlert("操作提示", "支付失败！", "确定");
+            });
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Net.Http;
+using Android.Webkit;
+using ralveRen.Controls;
+using ralveRen.Droid;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+[assembly: ExportRenderer(typeof(XamlWebView), typeof(XamlWebViewRenderer))]
+namespace ralveRen.Droid
+{
+    /// <summary>
+    /// Renders XamlWebView and sets its height to the page's content height once a page has loaded,
+    /// so the view fits its content.
+    /// </summary>
+    public class XamlWebViewRenderer : WebViewRenderer
+    {
+        class XamWebViewClient : WebViewClient
+        {
+            public async override void OnPageFinished(Android.Webkit.WebView view, string url)
+            {
+                if (_xwebView != null)
+                {
+                    int count = 10;
+
+                    // ContentHeight can still be 0 right after load; poll up to 10 times at 50 ms
+                    // (about half a second) before giving up.
+                    while (view.ContentHeight == 0 && count-- > 0)
+                        await Task.Delay(50);
+
+                    _xwebView.HeightRequest = view.ContentHeight;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Static, so every instance's client writes to the most recently attached element.
+        /// </summary>
+        static XamlWebView _xwebView;
+        Android.Webkit.WebView _webView;
+
+        public XamlWebViewRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.WebView> e)
+        {
+            base.OnElementChanged(e);
+            _xwebView = e.NewElement as XamlWebView;
+            _webView = Control;
+            // Attach the client only on first attach; later element swaps reuse the existing one.
+            if (e.OldElement == null)
+            {
+                _webView.SetWebViewClient(new XamWebViewClient());
+            }
+        }
+    }
+}

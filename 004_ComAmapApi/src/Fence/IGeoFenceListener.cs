@@ -1,0 +1,12 @@
+using Android.Runtime;
+
+namespace Com.Amap.Api.Fence {
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.amap.api.fence']/interface[@name='GeoFenceListener']"
+	[Register ("com/amap/api/fence/GeoFenceListener", "", "Com.Amap.Api.Fence.IGeoFenceListenerInvoker")]
+	public interface IGeoFenceListener : IJavaObject {
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.amap.api.fence']/interface[@name='GeoFenceListener']/method[@name='onGeoFenceCreateFinished' and count(parameter)=3 and parameter[1][@type='java.util.List'] and parameter[2][@type='int'] and parameter[3][@type='java.lang.String']]"
+		[Register ("onGeoFenceCreateFinished", "(Ljava/util/List;ILjava/lang/String;)V", "GetOnGeoFenceCreateFinished_Ljava_util_List_ILjava_lang_String_Handler:Com.Amap.Api.Fence.IGeoFenceListenerInvoker, TrackBinding")]
+		void OnGeoFenceCreateFinished (global::System.Collections.Generic.IList<global::Com.Amap.Api.Fence.GeoFence>? p0, int p1, string? p2);
+	}
+}
