@@ -11,7 +11,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 	/// call through its native pointer. If the delegate were collected, a later call from Java
 	/// would jump into freed code.
 	/// </summary>
-	static Delegate? cb_addHeatMapLayer_Lcom_amap_api_maps_model_HeatMapLayerOptions_;
 #pragma warning disable 0169
 	/// <summary>
 	/// The Register attribute on AddHeatMapLayer names this method as a string. Renaming it without
@@ -39,7 +38,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return JNIEnv.ToLocalJniHandle (__this.AddHeatMapLayer (p0));
 	}
 #pragma warning restore 0169
-	IntPtr id_addHeatMapLayer_Lcom_amap_api_maps_model_HeatMapLayerOptions_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addHeatMapLayer' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.model.HeatMapLayerOptions']]"
 	[Register ("addHeatMapLayer", "(Lcom/amap/api/maps/model/HeatMapLayerOptions;)Lcom/amap/api/maps/model/HeatMapLayer;", "GetAddHeatMapLayer_Lcom_amap_api_maps_model_HeatMapLayerOptions_Handler")]
 	public unsafe global::Com.Amap.Api.Maps.Model.HeatMapLayer? AddHeatMapLayer (global::Com.Amap.Api.Maps.Model.HeatMapLayerOptions? p0)
@@ -65,7 +63,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 	/// <summary>
 	/// Cached callback for addMarker. It must stay reachable while Java may call through it.
 	/// </summary>
-	static Delegate? cb_addMarker_Lcom_amap_api_maps_model_MarkerOptions_;
 #pragma warning disable 0169
 	static Delegate GetAddMarker_Lcom_amap_api_maps_model_MarkerOptions_Handler ()
 	{
@@ -84,7 +81,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 	/// <summary>
 	/// Zero until the first AddMarker call; after that it holds the cached method ID.
 	/// </summary>
-	IntPtr id_addMarker_Lcom_amap_api_maps_model_MarkerOptions_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addMarker' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.model.MarkerOptions']]"
 	[Register ("addMarker", "(Lcom/amap/api/maps/model/MarkerOptions;)Lcom/amap/api/maps/model/Marker;", "GetAddMarker_Lcom_amap_api_maps_model_MarkerOptions_Handler")]
 	public unsafe global::Com.Amap.Api.Maps.Model.Marker? AddMarker (global::Com.Amap.Api.Maps.Model.MarkerOptions? p0)
@@ -101,7 +97,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 	/// <summary>
 	/// Cached callback for addMarkers. It has the same lifetime rule as the other cb_ fields.
 	/// </summary>
-	static Delegate? cb_addMarkers_Ljava_util_ArrayList_Z;
 #pragma warning disable 0169
 	static Delegate GetAddMarkers_Ljava_util_ArrayList_ZHandler ()
 	{
@@ -121,7 +116,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return global::Android.Runtime.JavaList<global::Com.Amap.Api.Maps.Model.Marker>.ToLocalJniHandle (__this.AddMarkers (p0, p1));
 	}
 #pragma warning restore 0169
-	IntPtr id_addMarkers_Ljava_util_ArrayList_Z;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addMarkers' and count(parameter)=2 and parameter[1][@type='java.util.ArrayList&lt;com.amap.api.maps.model.MarkerOptions&gt;'] and parameter[2][@type='boolean']]"
 	[Register ("addMarkers", "(Ljava/util/ArrayList;Z)Ljava/util/ArrayList;", "GetAddMarkers_Ljava_util_ArrayList_ZHandler")]
 	public unsafe global::System.Collections.Generic.IList<global::Com.Amap.Api.Maps.Model.Marker>? AddMarkers (global::System.Collections.Generic.IList<global::Com.Amap.Api.Maps.Model.MarkerOptions>? p0, bool p1)
@@ -148,7 +142,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 	/// <summary>
 	/// Cached callback for addMultiPointOverlay, kept alive for Java's native pointer.
 	/// </summary>
-	static Delegate? cb_addMultiPointOverlay_Lcom_amap_api_maps_model_MultiPointOverlayOptions_;
 #pragma warning disable 0169
 	static Delegate GetAddMultiPointOverlay_Lcom_amap_api_maps_model_MultiPointOverlayOptions_Handler ()
 	{
@@ -164,7 +157,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return JNIEnv.ToLocalJniHandle (__this.AddMultiPointOverlay (p0));
 	}
 #pragma warning restore 0169
-	IntPtr id_addMultiPointOverlay_Lcom_amap_api_maps_model_MultiPointOverlayOptions_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addMultiPointOverlay' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.model.MultiPointOverlayOptions']]"
 	[Register ("addMultiPointOverlay", "(Lcom/amap/api/maps/model/MultiPointOverlayOptions;)Lcom/amap/api/maps/model/MultiPointOverlay;", "GetAddMultiPointOverlay_Lcom_amap_api_maps_model_MultiPointOverlayOptions_Handler")]
 	public unsafe global::Com.Amap.Api.Maps.Model.MultiPointOverlay? AddMultiPointOverlay (global::Com.Amap.Api.Maps.Model.MultiPointOverlayOptions? p0)
@@ -178,7 +170,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return __ret;
 	}
 
-	static Delegate? cb_addNaviRouteOverlay;
 #pragma warning disable 0169
 	static Delegate GetAddNaviRouteOverlayHandler ()
 	{
@@ -193,7 +184,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return JNIEnv.ToLocalJniHandle (__this.AddNaviRouteOverlay ());
 	}
 #pragma warning restore 0169
-	IntPtr id_addNaviRouteOverlay;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addNaviRouteOverlay' and count(parameter)=0]"
 	[Register ("addNaviRouteOverlay", "()Lcom/amap/api/maps/model/RouteOverlay;", "GetAddNaviRouteOverlayHandler")]
 	public unsafe global::Com.Amap.Api.Maps.Model.RouteOverlay? AddNaviRouteOverlay ()
@@ -208,7 +198,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return __ret;
 	}
 
-	static Delegate? cb_addNavigateArrow_Lcom_amap_api_maps_model_NavigateArrowOptions_;
 #pragma warning disable 0169
 	static Delegate GetAddNavigateArrow_Lcom_amap_api_maps_model_NavigateArrowOptions_Handler ()
 	{
@@ -224,7 +213,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return JNIEnv.ToLocalJniHandle (__this.AddNavigateArrow (p0));
 	}
 #pragma warning restore 0169
-	IntPtr id_addNavigateArrow_Lcom_amap_api_maps_model_NavigateArrowOptions_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addNavigateArrow' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.model.NavigateArrowOptions']]"
 	[Register ("addNavigateArrow", "(Lcom/amap/api/maps/model/NavigateArrowOptions;)Lcom/amap/api/maps/model/NavigateArrow;", "GetAddNavigateArrow_Lcom_amap_api_maps_model_NavigateArrowOptions_Handler")]
 	public unsafe global::Com.Amap.Api.Maps.Model.NavigateArrow? AddNavigateArrow (global::Com.Amap.Api.Maps.Model.NavigateArrowOptions? p0)
@@ -239,7 +227,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		return __ret;
 	}
 
-	static Delegate? cb_addOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_Handler ()
 	{
@@ -256,7 +243,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		__this.AddOnCameraChangeListener (p0);
 	}
 #pragma warning restore 0169
-	IntPtr id_addOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addOnCameraChangeListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnCameraChangeListener']]"
 	[Register ("addOnCameraChangeListener", "(Lcom/amap/api/maps/AMap$OnCameraChangeListener;)V", "GetAddOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_Handler")]
 	public unsafe void AddOnCameraChangeListener (global::Com.Amap.Api.Maps.AMap.IOnCameraChangeListener? p0)
@@ -272,7 +258,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		JNIEnv.CallVoidMethod  (Handle, id_addOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_, __args);
 	}
 
-	static Delegate? cb_addOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_Handler ()
 	{
@@ -288,7 +273,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		__this.AddOnIndoorBuildingActiveListener (p0);
 	}
 #pragma warning restore 0169
-	IntPtr id_addOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addOnIndoorBuildingActiveListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnIndoorBuildingActiveListener']]"
 	[Register ("addOnIndoorBuildingActiveListener", "(Lcom/amap/api/maps/AMap$OnIndoorBuildingActiveListener;)V", "GetAddOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_Handler")]
 	public unsafe void AddOnIndoorBuildingActiveListener (global::Com.Amap.Api.Maps.AMap.IOnIndoorBuildingActiveListener? p0)
@@ -301,7 +285,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		JNIEnv.CallVoidMethod  (Handle, id_addOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_, __args);
 	}
 
-	static Delegate? cb_addOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_Handler ()
 	{
@@ -317,7 +300,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		__this.AddOnInfoWindowClickListener (p0);
 	}
 #pragma warning restore 0169
-	IntPtr id_addOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addOnInfoWindowClickListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnInfoWindowClickListener']]"
 	[Register ("addOnInfoWindowClickListener", "(Lcom/amap/api/maps/AMap$OnInfoWindowClickListener;)V", "GetAddOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_Handler")]
 	public unsafe void AddOnInfoWindowClickListener (global::Com.Amap.Api.Maps.AMap.IOnInfoWindowClickListener? p0)
@@ -331,7 +313,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		JNIEnv.CallVoidMethod  (Handle, id_addOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_, __args);
 	}
 
-	static Delegate? cb_addOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_Handler ()
 	{
@@ -347,7 +328,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		__this.AddOnMapClickListener (p0);
 	}
 #pragma warning restore 0169
-	IntPtr id_addOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addOnMapClickListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnMapClickListener']]"
 	[Register ("addOnMapClickListener", "(Lcom/amap/api/maps/AMap$OnMapClickListener;)V", "GetAddOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_Handler")]
 	public unsafe void AddOnMapClickListener (global::Com.Amap.Api.Maps.AMap.IOnMapClickListener? p0)
@@ -361,7 +341,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		JNIEnv.CallVoidMethod  (Handle, id_addOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_, __args);
 	}
 
-	static Delegate? cb_addOnMapLoadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnMapLoadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_Handler ()
 	{
@@ -377,7 +356,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		__this.AddOnMapLoadedListener (p0);
 	}
 #pragma warning restore 0169
-	IntPtr id_addOnMapLoadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addOnMapLoadedListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnMapLoadedListener']]"
 	[Register ("addOnMapLoadedListener", "(Lcom/amap/api/maps/AMap$OnMapLoadedListener;)V", "GetAddOnMapLoadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_Handler")]
 	public unsafe void AddOnMapLoadedListener (global::Com.Amap.Api.Maps.AMap.IOnMapLoadedListener? p0)
@@ -391,7 +369,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		JNIEnv.CallVoidMethod  (Handle, id_addOnMapLoadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_, __args);
 	}
 
-	static Delegate? cb_addOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_Handler ()
 	{
@@ -407,7 +384,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		__this.AddOnMapLongClickListener (p0);
 	}
 #pragma warning restore 0169
-	IntPtr id_addOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addOnMapLongClickListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnMapLongClickListener']]"
 	[Register ("addOnMapLongClickListener", "(Lcom/amap/api/maps/AMap$OnMapLongClickListener;)V", "GetAddOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_Handler")]
 	public unsafe void AddOnMapLongClickListener (global::Com.Amap.Api.Maps.AMap.IOnMapLongClickListener? p0)
@@ -420,7 +396,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		JNIEnv.CallVoidMethod  (Handle, id_addOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_, __args);
 	}
 
-	static Delegate? cb_addOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_Handler ()
 	{
@@ -436,7 +411,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		__this.AddOnMapTouchListener (p0);
 	}
 #pragma warning restore 0169
-	IntPtr id_addOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_;
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='addOnMapTouchListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnMapTouchListener']]"
 	[Register ("addOnMapTouchListener", "(Lcom/amap/api/maps/AMap$OnMapTouchListener;)V", "GetAddOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_Handler")]
 	public unsafe void AddOnMapTouchListener (global::Com.Amap.Api.Maps.AMap.IOnMapTouchListener? p0)
@@ -450,7 +424,6 @@ internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renl
 		JNIEnv.CallVoidMethod  (Handle, id_addOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_, __args);
 	}
 
-	static Delegate? cb_addOnMarkerClickListener_Lcom_amap_api_maps_AMap_OnMarkerClickListener_;
 #pragma warning disable 0169
 	static Delegate GetAddOnMarkerClickListener_Lcom_amap_api_maps_AMap_OnMarkerClickListener_Handler ()
 	{

@@ -10,7 +10,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		/// are the reverse path: they let Java call into a managed IAMap, and each one forwards to
 		/// the matching managed property or method.
 		/// </summary>
-		static IntPtr id_getNativeMapController;
 #pragma warning disable 0169
 		static long n_GetNativeMapController (IntPtr jnienv, IntPtr native__this)
 		{
@@ -22,13 +21,11 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getRenderMode;
 		/// <summary>
 		/// The delegate is kept in a static field so the garbage collector cannot reclaim it while
 		/// Java still holds the function pointer made from it. Creating it once also means every
 		/// registration gets the same instance.
 		/// </summary>
-		static Delegate cb_getRenderMode;
 #pragma warning disable 0169
 		static Delegate GetGetRenderModeHandler ()
 		{
@@ -44,8 +41,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setRenderMode_I;
-		static Delegate cb_setRenderMode_I;
 #pragma warning disable 0169
 		static Delegate GetSetRenderMode_IHandler ()
 		{
@@ -61,8 +56,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getSX;
-		static Delegate cb_getSX;
 #pragma warning disable 0169
 		static Delegate GetGetSXHandler ()
 		{
@@ -78,8 +71,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getSY;
-		static Delegate cb_getSY;
 #pragma warning disable 0169
 		static Delegate GetGetSYHandler ()
 		{
@@ -95,8 +86,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getSatelliteImageApprovalNumber;
-		static Delegate cb_getSatelliteImageApprovalNumber;
 #pragma warning disable 0169
 		static Delegate GetGetSatelliteImageApprovalNumberHandler ()
 		{
@@ -114,8 +103,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getScalePerPixel;
-		static Delegate cb_getScalePerPixel;
 #pragma warning disable 0169
 		static Delegate GetGetScalePerPixelHandler ()
 		{
@@ -131,8 +118,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getSkyHeight;
-		static Delegate cb_getSkyHeight;
 #pragma warning disable 0169
 		static Delegate GetGetSkyHeightHandler ()
 		{
@@ -148,8 +133,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_isTouchPoiEnable;
-		static Delegate cb_isTouchPoiEnable;
 #pragma warning disable 0169
 		static Delegate GetIsTouchPoiEnableHandler ()
 		{
@@ -165,8 +148,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setTouchPoiEnable_Z;
-		static Delegate cb_setTouchPoiEnable_Z;
 #pragma warning disable 0169
 		static Delegate GetSetTouchPoiEnable_ZHandler ()
 		{
@@ -182,8 +163,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_isTrafficEnabled;
-		static Delegate cb_isTrafficEnabled;
 #pragma warning disable 0169
 		static Delegate GetIsTrafficEnabledHandler ()
 		{
@@ -199,8 +178,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setTrafficEnabled_Z;
-		static Delegate cb_setTrafficEnabled_Z;
 #pragma warning disable 0169
 		static Delegate GetSetTrafficEnabled_ZHandler ()
 		{
@@ -216,8 +193,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getView;
-		static Delegate cb_getView;
 #pragma warning disable 0169
 		static Delegate GetGetViewHandler ()
 		{
@@ -235,8 +210,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getWorldVectorMapLanguage;
-		static Delegate cb_getWorldVectorMapLanguage;
 #pragma warning disable 0169
 		static Delegate GetGetWorldVectorMapLanguageHandler ()
 		{
@@ -253,8 +226,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getWorldVectorMapStyle;
-		static Delegate cb_getWorldVectorMapStyle;
 #pragma warning disable 0169
 		static Delegate GetGetWorldVectorMapStyleHandler ()
 		{
@@ -270,8 +241,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setWorldVectorMapStyle_Ljava_lang_String_;
-		static Delegate cb_setWorldVectorMapStyle_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetSetWorldVectorMapStyle_Ljava_lang_String_Handler ()
 		{
@@ -290,8 +259,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_accelerateNetworkInChinese_Z;
-		static Delegate cb_accelerateNetworkInChinese_Z;
 #pragma warning disable 0169
 		static Delegate GetAccelerateNetworkInChinese_ZHandler ()
 		{
@@ -311,8 +278,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_addArc_Lcom_amap_api_maps_model_ArcOptions_;
-		static Delegate cb_addArc_Lcom_amap_api_maps_model_ArcOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddArc_Lcom_amap_api_maps_model_ArcOptions_Handler ()
 		{
@@ -333,8 +298,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_addBuildingOverlay;
-		static Delegate cb_addBuildingOverlay;
 #pragma warning disable 0169
 		static Delegate GetAddBuildingOverlayHandler ()
 		{
@@ -352,8 +315,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_addCircle_Lcom_amap_api_maps_model_CircleOptions_;
-		static Delegate cb_addCircle_Lcom_amap_api_maps_model_CircleOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddCircle_Lcom_amap_api_maps_model_CircleOptions_Handler ()
 		{
@@ -370,8 +331,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_addCrossVector_Lcom_amap_api_maps_model_CrossOverlayOptions_;
-		static Delegate cb_addCrossVector_Lcom_amap_api_maps_model_CrossOverlayOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddCrossVector_Lcom_amap_api_maps_model_CrossOverlayOptions_Handler ()
 		{
@@ -388,8 +347,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_addGLModel_Lcom_amap_api_maps_model_GL3DModelOptions_;
-		static Delegate cb_addGLModel_Lcom_amap_api_maps_model_GL3DModelOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddGLModel_Lcom_amap_api_maps_model_GL3DModelOptions_Handler ()
 		{
@@ -406,8 +363,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_addGroundOverlay_Lcom_amap_api_maps_model_GroundOverlayOptions_;
-		static Delegate cb_addGroundOverlay_Lcom_amap_api_maps_model_GroundOverlayOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddGroundOverlay_Lcom_amap_api_maps_model_GroundOverlayOptions_Handler ()
 		{

@@ -28,7 +28,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		/// The lookup runs against class_ref, so the name and JNI signature must match the Java
 		/// method exactly or GetMethodID fails.
 		/// </summary>
-		IntPtr id_addOnMarkerClickListener_Lcom_amap_api_maps_AMap_OnMarkerClickListener_;
 		public unsafe void AddOnMarkerClickListener (global::Com.Amap.Api.Maps.AMap.IOnMarkerClickListener p0)
 		{
 			// If two threads get here at once, both do the lookup. Each gets the same ID for the
@@ -52,7 +51,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		/// Java still holds the native entry point built from it. It is only assigned while null
 		/// and nothing here clears it, so it lives for the rest of the process once created.
 		/// </summary>
-		static Delegate cb_addOnMarkerDragListener_Lcom_amap_api_maps_AMap_OnMarkerDragListener_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Used at registration to bind the Java native method to
@@ -74,7 +72,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addOnMarkerDragListener_Lcom_amap_api_maps_AMap_OnMarkerDragListener_;
 		/// <summary>
 		/// Marshals the same way as AddOnMarkerClickListener. Only the cached ID field, the Java
 		/// name and the signature differ, and each of those must stay matched to its method.
@@ -88,7 +85,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			JNIEnv.CallVoidMethod (Handle, id_addOnMarkerDragListener_Lcom_amap_api_maps_AMap_OnMarkerDragListener_, __args);
 		}
 
-		static Delegate cb_addOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_;
 #pragma warning disable 0169
 		static Delegate GetAddOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_Handler ()
 		{
@@ -105,7 +101,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_;
 		public unsafe void AddOnMyLocationChangeListener (global::Com.Amap.Api.Maps.AMap.IOnMyLocationChangeListener p0)
 		{
 			if (id_addOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_ == IntPtr.Zero)
@@ -115,7 +110,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			JNIEnv.CallVoidMethod (Handle, id_addOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_, __args);
 		}
 
-		static Delegate cb_addOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_;
 #pragma warning disable 0169
 		static Delegate GetAddOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_Handler ()
 		{
@@ -132,7 +126,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_;
 		public unsafe void AddOnPOIClickListener (global::Com.Amap.Api.Maps.AMap.IOnPOIClickListener p0)
 		{
 			if (id_addOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_ == IntPtr.Zero)
@@ -142,7 +135,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			JNIEnv.CallVoidMethod (Handle, id_addOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_, __args);
 		}
 
-		static Delegate cb_addOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_;
 #pragma warning disable 0169
 		static Delegate GetAddOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_Handler ()
 		{
@@ -159,7 +151,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_;
 		public unsafe void AddOnPolylineClickListener (global::Com.Amap.Api.Maps.AMap.IOnPolylineClickListener p0)
 		{
 			if (id_addOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_ == IntPtr.Zero)
@@ -169,7 +160,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			JNIEnv.CallVoidMethod (Handle, id_addOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_, __args);
 		}
 
-		static Delegate cb_addParticleOverlay_Lcom_amap_api_maps_model_particle_ParticleOverlayOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddParticleOverlay_Lcom_amap_api_maps_model_particle_ParticleOverlayOptions_Handler ()
 		{
@@ -189,7 +179,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addParticleOverlay_Lcom_amap_api_maps_model_particle_ParticleOverlayOptions_;
 		/// <summary>
 		/// Returns the managed wrapper for the overlay object created on the Java side. Null
 		/// options are sent as a null reference, and the Java implementation decides what happens
@@ -208,7 +197,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			return global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.Model.Particle.ParticleOverlay> (JNIEnv.CallObjectMethod (Handle, id_addParticleOverlay_Lcom_amap_api_maps_model_particle_ParticleOverlayOptions_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
-		static Delegate cb_addPolygon_Lcom_amap_api_maps_model_PolygonOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddPolygon_Lcom_amap_api_maps_model_PolygonOptions_Handler ()
 		{
@@ -225,7 +213,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addPolygon_Lcom_amap_api_maps_model_PolygonOptions_;
 		/// <summary>
 		/// Same pattern as AddParticleOverlay: the options go out as one reference, and the
 		/// returned local reference is owned by the wrapper.
@@ -239,7 +226,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			return global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.Model.Polygon> (JNIEnv.CallObjectMethod (Handle, id_addPolygon_Lcom_amap_api_maps_model_PolygonOptions_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
-		static Delegate cb_addPolyline_Lcom_amap_api_maps_model_PolylineOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddPolyline_Lcom_amap_api_maps_model_PolylineOptions_Handler ()
 		{
@@ -256,7 +242,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addPolyline_Lcom_amap_api_maps_model_PolylineOptions_;
 		public unsafe global::Com.Amap.Api.Maps.Model.Polyline AddPolyline (global::Com.Amap.Api.Maps.Model.PolylineOptions p0)
 		{
 			if (id_addPolyline_Lcom_amap_api_maps_model_PolylineOptions_ == IntPtr.Zero)
@@ -266,7 +251,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			return global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.Model.Polyline> (JNIEnv.CallObjectMethod (Handle, id_addPolyline_Lcom_amap_api_maps_model_PolylineOptions_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
-		static Delegate cb_addText_Lcom_amap_api_maps_model_TextOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddText_Lcom_amap_api_maps_model_TextOptions_Handler ()
 		{
@@ -283,7 +267,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addText_Lcom_amap_api_maps_model_TextOptions_;
 		public unsafe global::Com.Amap.Api.Maps.Model.Text AddText (global::Com.Amap.Api.Maps.Model.TextOptions p0)
 		{
 			if (id_addText_Lcom_amap_api_maps_model_TextOptions_ == IntPtr.Zero)
@@ -293,7 +276,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			return global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.Model.Text> (JNIEnv.CallObjectMethod (Handle, id_addText_Lcom_amap_api_maps_model_TextOptions_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
-		static Delegate cb_addTileOverlay_Lcom_amap_api_maps_model_TileOverlayOptions_;
 #pragma warning disable 0169
 		static Delegate GetAddTileOverlay_Lcom_amap_api_maps_model_TileOverlayOptions_Handler ()
 		{
@@ -310,7 +292,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_addTileOverlay_Lcom_amap_api_maps_model_TileOverlayOptions_;
 		public unsafe global::Com.Amap.Api.Maps.Model.TileOverlay AddTileOverlay (global::Com.Amap.Api.Maps.Model.TileOverlayOptions p0)
 		{
 			if (id_addTileOverlay_Lcom_amap_api_maps_model_TileOverlayOptions_ == IntPtr.Zero)
@@ -324,7 +305,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		/// The three camera methods are bound to distinct Java names rather than overloads. Each
 		/// has its own cached delegate and method ID.
 		/// </summary>
-		static Delegate cb_animateCamera_Lcom_amap_api_maps_CameraUpdate_;
 #pragma warning disable 0169
 		static Delegate GetAnimateCamera_Lcom_amap_api_maps_CameraUpdate_Handler ()
 		{
@@ -341,7 +321,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_animateCamera_Lcom_amap_api_maps_CameraUpdate_;
 		public unsafe void AnimateCamera (global::Com.Amap.Api.Maps.CameraUpdate p0)
 		{
 			if (id_animateCamera_Lcom_amap_api_maps_CameraUpdate_ == IntPtr.Zero)
@@ -355,7 +334,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		/// This delegate needs two reference arguments, so it uses a different marshal type than
 		/// the single-argument AnimateCamera.
 		/// </summary>
-		static Delegate cb_animateCameraWithCallback_Lcom_amap_api_maps_CameraUpdate_Lcom_amap_api_maps_AMap_CancelableCallback_;
 #pragma warning disable 0169
 		static Delegate GetAnimateCameraWithCallback_Lcom_amap_api_maps_CameraUpdate_Lcom_amap_api_maps_AMap_CancelableCallback_Handler ()
 		{
@@ -373,7 +351,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_animateCameraWithCallback_Lcom_amap_api_maps_CameraUpdate_Lcom_amap_api_maps_AMap_CancelableCallback_;
 		/// <summary>
 		/// Either argument may be null and is passed to Java as a null reference. This method
 		/// stores no reference to the callback; it only reads its handle.
@@ -390,7 +367,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 			JNIEnv.CallVoidMethod (Handle, id_animateCameraWithCallback_Lcom_amap_api_maps_CameraUpdate_Lcom_amap_api_maps_AMap_CancelableCallback_, __args);
 		}
 
-		static Delegate cb_animateCameraWithDurationAndCallback_Lcom_amap_api_maps_CameraUpdate_JLcom_amap_api_maps_AMap_CancelableCallback_;
 #pragma warning disable 0169
 		static Delegate GetAnimateCameraWithDurationAndCallback_Lcom_amap_api_maps_CameraUpdate_JLcom_amap_api_maps_AMap_CancelableCallback_Handler ()
 		{
@@ -412,7 +388,6 @@ namespace Com.Renlera.Amap.Mapcore.Interfaces {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_animateCameraWithDurationAndCallback_Lcom_amap_api_maps_CameraUpdate_JLcom_amap_api_maps_AMap_CancelableCallback_;
 		public unsafe void AnimateCameraWithDurationAndCallback (global::Com.Amap.Api.Maps.CameraUpdate p0, long p1, global::Com.Amap.Api.Maps.AMap.ICancelableCallback p2)
 		{
 			if (id_animateCameraWithDurationAndCallback_Lcom_amap_api_maps_CameraUpdate_JLcom_amap_api_maps_AMap_CancelableCallback_ == IntPtr.Zero)
