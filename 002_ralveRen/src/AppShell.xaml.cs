@@ -1,4 +1,3 @@
-using ralveRen.ViewModels.Base;
 using ralveRen.ViewModels.Tasks;
 using ralveRen.Views;
 using ralveRen.Views.Mall;

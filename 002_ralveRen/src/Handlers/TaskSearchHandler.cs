@@ -13,7 +13,7 @@ namespace ralveRen.Handlers
     /// </summary>
     public class TaskSearchHandler : SearchHandler
     {
-        public static readonly RestClient restClient = new RestClient("https://iwedo.example");
+        public static readonly RestClient restClient = new RestClient(Utility.ServerSetting.Address("https://iwedo.example"));
 
         public IList<SuperTask> Tasks { get; set; }
         public Type SelectedItemNavigationTarget { get; set; }

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using System.Text.Json;
 using System.Net;
 using System;
+using ralveRen.Models;
 
 namespace ralveRen.Utility
 {
@@ -13,7 +14,7 @@ namespace ralveRen.Utility
         /// <summary>
         /// Shared client; every request below uses a path relative to this base address.
         /// </summary>
-        public static readonly RestClient restClient = new RestClient("https://restapi.amap.com/v3/");//创建Http通信
+        public static readonly RestClient restClient = new RestClient(ServerSetting.Address("https://restapi.amap.com/v3/"));//创建Http通信
         /// <summary>
         /// Sent as the key parameter on every request.
         /// </summary>

@@ -9,7 +9,7 @@ namespace ralveRen.Utility
 {
     public class TencentService
     {
-        public static readonly RestClient restClient = new RestClient("https://apis.map.qq.com/ws");
+        public static readonly RestClient restClient = new RestClient(ServerSetting.Address("https://apis.map.qq.com/ws"));
 
         public static readonly string TsKey = "YOUR_TENCENT_MAP_KEY";
 

@@ -8,7 +8,7 @@ namespace ralveRen.Utility
 {
     public class TrackService
     {
-        public static readonly RestClient restClient = new RestClient("https://tsapi.amap.com/v1");
+        public static readonly RestClient restClient = new RestClient(ServerSetting.Address("https://tsapi.amap.com/v1"));
 
         public static readonly string TsKey = "YOUR_AMAP_KEY";
 

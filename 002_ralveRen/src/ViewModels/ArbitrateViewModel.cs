@@ -20,6 +20,9 @@ namespace ralveRen.ViewModels
         public String IssueContent { get; set; }
         public ObservableCollection<Guid> FromAlbums { get; set; }
         public ObservableCollection<Guid> ToAlbums { get; set; }
+        /// <summary>Screenshots of a submission (CredentialsViewModel).</summary>
+        public List<Album> Albums { get; set; }
+        public int Height { get; set; }
     }
 
     public class ArbitrateViewModel : BaseViewModel

@@ -13,7 +13,7 @@ namespace ralveRen.ViewModels
     /// </summary>
     public class BaseViewModel : INotifyPropertyChanged
     {
-        public static readonly RestClient restClient = new RestClient("https://api.service.example");
+        public static readonly RestClient restClient = new RestClient(Utility.ServerSetting.Address("https://api.service.example"));
 
         /// <summary>
         /// CamelCase matches the service's property names; the deserializer is case-sensitive, so

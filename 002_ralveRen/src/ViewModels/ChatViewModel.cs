@@ -83,7 +83,7 @@ namespace ralveRen.ViewModels
         /// </summary>
         private async void ConnectToServerAsync()
         {
-            await client.ConnectAsync(new Uri("wss://chat.example/ws"), cts.Token);
+            await client.ConnectAsync(new Uri(Utility.ServerSetting.Address("wss://chat.example/ws")), cts.Token);
             ConnectionStateChanged();
 
             // listen for messages whilst the socket is open

@@ -105,7 +105,7 @@ namespace ralveRen.ViewModels
         private void LoadAddrList() {
             string userid = App.Current.Properties["userId"].ToString();
             RestRequest restRequest = new RestRequest($"api/Addresses/getByUser/"+userid, Method.GET);
-            var restResponse = this.restClient.Execute(restRequest);
+            var restResponse = restClient.Execute(restRequest);
             if (restResponse.StatusCode == System.Net.HttpStatusCode.OK)
                 AddrList = JsonSerializer.Deserialize<ObservableCollection<Address>>(restResponse.Content, options);
             else

@@ -129,11 +129,4 @@ namespace ralveRen.ViewModels
             }
         }
     }
-
-    public class ScheduleData
-    {
-        public Schedule Schedule { get; set; }
-        public List<Album> Albums { get; set; }
-        public int Height { get; set; }
-    }
 }

@@ -132,7 +132,7 @@ namespace ralveRen.ViewModels
                     double Latitude = location.Latitude;
                     double Longitude = location.Longitude;
                     RestClient client = new RestClient();
-                    string addr = "https://apis.map.qq.com/ws/geocoder/v1/?location=" + Latitude.ToString() + "," + Longitude.ToString() + "&key=" + "YOUR_MAP_API_KEY" + "&get_poi=1";
+                    string addr = ServerSetting.Address("https://apis.map.qq.com/ws/geocoder/v1/?location=" + Latitude.ToString() + "," + Longitude.ToString() + "&key=" + "YOUR_MAP_API_KEY" + "&get_poi=1");
                     RestRequest restRequest = new RestRequest(addr);
                     IRestResponse res = client.Execute(restRequest);
                     if (res.StatusCode == HttpStatusCode.OK)

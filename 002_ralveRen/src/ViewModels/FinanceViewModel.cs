@@ -1,4 +1,3 @@
-using ralveRen.Views.Finance;
 using Xamarin.Forms;
 using ralveRen.Views.Tasks;
 

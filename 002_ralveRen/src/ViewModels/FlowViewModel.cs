@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text.Json;
 using System.Threading.Tasks;
-using ralveRen.Events;
 using ralveRen.Models;
 using ralveRen.Utility;
 using ralveRen.Views.Tasks;

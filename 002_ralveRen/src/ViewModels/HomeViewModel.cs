@@ -1,5 +1,6 @@
 using System;
 using ralveRen.Models;
+using Menu = ralveRen.Models.Menu;
 using System.Text.Json;
 using System.Collections.ObjectModel;
 using System.Net;

@@ -1,4 +1,5 @@
 using ralveRen.Models;
+using Menu = ralveRen.Models.Menu;
 using RestSharp;
 using System;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using ralveRen.Helpers;
 using ralveRen.Models;
 using RestSharp;
 using RestSharp.Deserializers;

@@ -1,7 +1,5 @@
 using ralveRen.Models;
 using ralveRen.Views.Account;
-using ralveRen.Views.Comments;
-using ralveRen.Views.Erp;
 using RestSharp;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using ralveRen.Models;
-using ralveRen.ViewModels.Finance;
 using System;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;

@@ -1,6 +1,6 @@
 using ralveRen.Models;
 using ralveRen.Views.Admin;
-using ralveRen.Views.User;
+using Menu = ralveRen.Models.Menu;
 using RestSharp;
 using System;
 using System.Collections.Generic;

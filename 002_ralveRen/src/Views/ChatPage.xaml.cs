@@ -60,7 +60,7 @@ namespace ralveRen.Views
                         content.Add(new StringContent("users"), "control");
                         //定义请求路径
                         using (var message =
-                           await client.PostAsync("https://chat-app.example/api/FileUpload/UpFile", content))
+                           await client.PostAsync(Utility.ServerSetting.Address("https://chat-app.example/api/FileUpload/UpFile"), content))
                         {
                             if (message.IsSuccessStatusCode)
                             {

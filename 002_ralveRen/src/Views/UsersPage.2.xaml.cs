@@ -1,4 +1,3 @@
-using ralveRen.Database;
 using ralveRen.Models;
 using ralveRen.Utility;
 using Xamarin.Forms;
@@ -6,17 +5,8 @@ using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class UsersPage : ContentPage
     {
-        public UsersPage()
-        {
-            InitializeComponent();
-            // Each list gets its own template instance, so the two lists share no template object.
-            Menu.ItemTemplate = CreateIconItemTemplate();
-            Order.ItemTemplate = CreateIconItemTemplate();
-        }
-
         private static DataTemplate CreateIconItemTemplate()
         {
             return new DataTemplate(() =>

@@ -10,6 +10,7 @@ using System.Threading;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Menu = ralveRen.Models.Menu;
 
 namespace ralveRen.Views
 {
@@ -24,6 +25,9 @@ namespace ralveRen.Views
             // The version shown comes from the installed app package.
             var ver = AppInfo.VersionString;
             verTxt.Text = ver;
+            // Each list gets its own template instance, so the two lists share no template object.
+            Menu.ItemTemplate = CreateIconItemTemplate();
+            Order.ItemTemplate = CreateIconItemTemplate();
 
             //获取当前页面的绑定环境
             BindingContext = viewModel = new UserViewModel();

@@ -1,6 +1,5 @@
 using ralveRen.Models;
 using ralveRen.Services;
-using ralveRen.Views.Common;
 using Xamarin.Forms;
 
 namespace ralveRen.ViewModels.Tasks

@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ralveRen.Models.Account;
 using ralveRen.ViewModels;
 
 namespace ralveRen.Views.Account

@@ -64,7 +64,7 @@ namespace ralveRen.Views.Account
                     using (var content = new MultipartFormDataContent("Upload----" + DateTime.Now.Ticks.ToString("x")))
                     {
                         content.Add(new StreamContent(ms), "file", "upload.jpg");
-                        using (var message = await client.PostAsync("https://app.example/api/FileUpload/UpAvatar", content))
+                        using (var message = await client.PostAsync(Utility.ServerSetting.Address("https://app.example/api/FileUpload/UpAvatar"), content))
                         {
                             if (message.IsSuccessStatusCode)
                             {

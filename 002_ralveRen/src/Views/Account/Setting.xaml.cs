@@ -47,7 +47,7 @@ namespace ralveRen.Views.Account
             }
             else
             {
-                Navigation.PushAsync(new Views.Login());
+                Navigation.PushAsync(new Login());
             }
         }
         void Service_Tapped(object sender, EventArgs e)
@@ -62,7 +62,7 @@ namespace ralveRen.Views.Account
             }
             else 
             {
-                Navigation.PushAsync(new Views.Login());
+                Navigation.PushAsync(new Login());
             }
         }
         void Help_Tapped(object sender, EventArgs e) { }

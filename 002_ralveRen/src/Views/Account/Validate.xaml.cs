@@ -84,7 +84,7 @@ namespace ralveRen.Views.Account
                         // The "control" field with the value "users" is sent with both ID card
                         // images. The avatar upload leaves it out.
                         content.Add(new StringContent("users"), "control");
-                        using (HttpResponseMessage response = await client.PostAsync("https://app.example/api/FileUpload/UpFile", content))
+                        using (HttpResponseMessage response = await client.PostAsync(Utility.ServerSetting.Address("https://app.example/api/FileUpload/UpFile"), content))
                         {
                             // A failed response leaves the image and the model unchanged, and the
                             // user is not told.
@@ -145,7 +145,7 @@ namespace ralveRen.Views.Account
                         content.Add(new StreamContent(memoryStream), "file", "upload.jpg");
                         content.Add(new StringContent("users"), "control");
 
-                        using (HttpResponseMessage response = await client.PostAsync("https://app.example/api/FileUpload/UpFile", content))
+                        using (HttpResponseMessage response = await client.PostAsync(Utility.ServerSetting.Address("https://app.example/api/FileUpload/UpFile"), content))
                         {
                             if (response.IsSuccessStatusCode)
                             {
@@ -199,7 +199,7 @@ namespace ralveRen.Views.Account
                         content.Add(new StreamContent(memoryStream), "file", "upload.jpg");
 
                         // The avatar goes to its own endpoint and sends only the file part.
-                        using (HttpResponseMessage response = await client.PostAsync("https://app.example/api/FileUpload/UpAvatar", content))
+                        using (HttpResponseMessage response = await client.PostAsync(Utility.ServerSetting.Address("https://app.example/api/FileUpload/UpAvatar"), content))
                         {
                             if (response.IsSuccessStatusCode)
                             {

@@ -6,7 +6,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using static ralveRen.Extensions.Extensions_ForImage;
 
 namespace ralveRen.Views.Admin
 {

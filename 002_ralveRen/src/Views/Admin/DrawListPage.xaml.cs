@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading;
-using ralveRen.Helpers;
 using ralveRen.ViewModels;
 using ralveRen.Models;
 using Xamarin.Forms;

@@ -1,24 +1,17 @@
 using ralveRen.Models;
 using ralveRen.Utility;
-using ralveRen.ViewModels.Admin;
+using ralveRen.ViewModels.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Admin
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TaskAuditPage : ContentPage
 	{
         private ToolbarItem Through;
         private ToolbarItem Refuse;
         private CollectionView Steps;
-
-		public TaskAuditPage (UserTask task)
-		{
-			InitializeComponent ();
-            BindingContext =new TaskAuditPageViewModel(task);
-        }
 
         /// <summary>
         /// Builds the page in code; the toolbar icons and the bottom buttons bind to the same
@@ -29,7 +22,7 @@ namespace ralveRen.Views.Admin
             SetBinding(TitleProperty, new Binding("Title"));
             Shell.SetTabBarIsVisible(this, false);
             SetDynamicResource(BackgroundColorProperty, "BackgroundColor");
-            Resources.Add("NumCov", new NumberConverter());
+            Resources.Add("NumCov", new IntConverter());
 
             Through = new ToolbarItem
             {
@@ -184,92 +177,6 @@ namespace ralveRen.Views.Admin
             };
             Grid.SetColumnSpan(line, 2);
             grid.Children.Add(line, 0, row);
-        }
-
-        /// <summary>
-        /// Only the first selected item is read; SelectionMode is Single, so index 0 is the whole
-        /// selection.
-        /// </summary>
-        private void Steps_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            if (e.CurrentSelection != null)
-            {
-                TaskStep step=e.CurrentSelection[0] as TaskStep;
-                if (step != null)
-                {
-                    string extention = System.IO.Path.GetExtension(step.ThumbPath);
-                    // Picking a video step replaces the template for every row, not just the
-                    // selected one, so all rows then render the play button and red box.
-                    if (Utilities.VideoFormate.Contains(extention))
-                    {
-                        // Half the screen width in device-independent units: a 1080 px display at
-                        // density 3 gives 1080 / 3 / 2 = 180.
-                        Steps.ItemTemplate = new DataTemplate(() =>
-                        {
-                            BoxView boxView = new BoxView()
-                            {
-                                Color = Color.FromHex("#DC143C"),
-                                HeightRequest = 200
-                            };
-                            Button button = new Button()
-                            {
-                                Text = "点击播放视频",
-                                HorizontalOptions = LayoutOptions.CenterAndExpand,
-                                VerticalOptions = LayoutOptions.CenterAndExpand
-                            };
-                            Grid grid = new Grid()
-                            {
-                                RowDefinitions =
-                                {
-                                new RowDefinition{Height=GridLength.Auto},
-                                new RowDefinition{Height=GridLength.Auto}
-                                 },
-                                ColumnDefinitions =
-                                {
-                                new ColumnDefinition{Width=GridLength.Auto},
-                                new ColumnDefinition{Width=GridLength.Auto},
-                                new ColumnDefinition{Width=new GridLength(1,GridUnitType.Star)},
-                                 },
-                                WidthRequest = (DeviceDisplay.MainDisplayInfo.Width / DeviceDisplay.MainDisplayInfo.Density / 2),
-                            };
-                            grid.Children.Add(button, 0, 0);
-                            grid.Children.Add(boxView, 0, 1);
-                            return grid;
-                        });
-                        // Returning here keeps the photo check from running for a video extension;
-                        // the photo branch is only reached for extensions not in VideoFormate.
-                        return;
-                    }
-                    else if (Utilities.PhotoFormate.Contains(extention))
-                    {
-                        Steps.ItemTemplate = new DataTemplate(() =>
-                        {
-                            var frame = new Frame
-                            {
-                                CornerRadius = 0
-                            };
-                            var image = new Image
-                            {
-                                Aspect = Aspect.AspectFit,
-                            };
-                            // The lambda captures this selected step, so every row built from this
-                            // template shows the same thumbnail.
-                            image.Source = step.ThumbPath;
-                            frame.Content = image;
-                            frame.HeightRequest = 200;
-                            // The preview opens with whatever source the tapped image holds, at a
-                            // fixed 200 by 200 box offset 10 from the corner.
-                            DelegateCommand command = new DelegateCommand((obj) =>
-                            {
-                                new ImagePreview(image.Source, new Rectangle(10, 10, 200, 200)).Show();
-                            });
-                            TapGestureRecognizer recognizer = new TapGestureRecognizer() { Command = command };
-                            frame.GestureRecognizers.Add(recognizer);
-                            return frame;
-                        });
-                    }
-                }
-            }
         }
     }
 }

@@ -1,13 +1,13 @@
 using ralveRen.Models;
 using ralveRen.Utility;
 using ralveRen.ViewModels;
+using ralveRen.ViewModels.Tasks;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Admin
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TaskAuditPage : ContentPage
     {
         /// <summary>

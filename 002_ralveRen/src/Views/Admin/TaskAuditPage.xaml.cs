@@ -1,5 +1,6 @@
 using ralveRen.Models;
 using ralveRen.ViewModels;
+using ralveRen.ViewModels.Tasks;
 using ralveRen.Views.Helper;
 using ralveRen.Views.Tasks;
 using System;

@@ -5,7 +5,6 @@ using RestSharp;
 using ralveRen.Models;
 using ralveRen.Utility;
 using ralveRen.Services;
-using ralveRen.ViewModels.Mall;
 
 namespace ralveRen.Views.Mall
 {

@@ -1,4 +1,3 @@
-using ralveRen.Helpers;
 using ralveRen.ViewModels;
 using Plugin.Media;
 using System;

@@ -1,5 +1,4 @@
 using ralveRen.Utility;
-using ralveRen.ViewModels.Mall;
 using Plugin.ExternalMaps;
 using System;
 using Xamarin.Forms;
@@ -9,25 +8,20 @@ namespace ralveRen.Views.Mall
 {
     public partial class StorePage : ContentPage
     {
-        public StorePage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the whole page in code, replacing any existing Resources, so the converter keys
         /// must be registered before bindings that look them up.
         /// </summary>
         private void InitializeComponent()
         {
-            var countVisual = new CountConverter();
+            var countVisual = new IntConverter();
             Resources = new ResourceDictionary
             {
                 { "CountVisual", countVisual },
                 { "StrConvert", new StringConverter() }
             };
 
-            SetBinding(TitleProperty, "Title");
+            this.SetBinding(TitleProperty, "Title");
             SetDynamicResource(BackgroundColorProperty, "BackgroundColor");
             Shell.SetTabBarIsVisible(this, false);
 

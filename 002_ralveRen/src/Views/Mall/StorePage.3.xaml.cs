@@ -5,9 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Mall
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [QueryProperty(nameof(StoreId), "storeId")]
-    [XamlFilePath("Views\\Mall\\StorePage.xaml")]
     public partial class StorePage : ContentPage
     {
         private ToolbarItem Nav;

@@ -6,8 +6,6 @@ using Xamarin.Forms.Xaml;
 using ralveRen.Utility;
 
 namespace ralveRen.Views.Mall {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[QueryProperty(nameof(StoreId), "storeId")]
 	public partial class StorePage : ContentPage {
 
 		private DataTemplate CreateTagTemplate() {

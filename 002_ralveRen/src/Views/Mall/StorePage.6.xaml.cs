@@ -1,12 +1,9 @@
 using ralveRen.Utility;
-using ralveRen.ViewModels.Mall;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Mall
 {
-  [XamlCompilation(XamlCompilationOptions.Compile)]
-  [QueryProperty("StoreId", "storeId")]
   public partial class StorePage : ContentPage
   {
     private static DataTemplate CreateCommentItemTemplate()

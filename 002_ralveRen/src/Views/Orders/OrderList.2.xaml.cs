@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Orders
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderList : ContentPage
     {
         /// <summary>

@@ -2,7 +2,6 @@ using ralveRen.Models;
 using System.Net.Http;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using System.Web.Services;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json;
 using Plugin.Media;
@@ -11,7 +10,6 @@ using ralveRen.Utility;
 
 namespace ralveRen.Views.Orders
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderList : ContentPage
     {
         /// <summary>

@@ -1,4 +1,3 @@
-using ralveRen.Model;
 using ralveRen.Utility;
 using ralveRen.Views.Account;
 using Plugin.ExternalMaps;
@@ -13,99 +12,8 @@ using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Orders
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderList : ContentPage
     {
-        public OrderList()
-        {
-
-            InitializeComponent();
-        }
-        async void Rebuy_Click(object sender, EventArgs e)
-        {
-
-            var asd = (Button)sender;
-            var b = (Model.SalesOrderItem)asd.BindingContext;
-            string jil;
-            // Requests the product with its gallery images expanded, filtered by the order item's
-            // productId. The fields below are read from res_item as a single result.
-            using (var resp_detail = new ResponseOdata<Model.ProductGds>("ProductGds", "?$expand=ProductGalleryImages&$filter=productId eq '" + b.productId + "'"))
-            {
-                await resp_detail.LoadItems();
-
-                Model.SalesCartItem temp_item = new Model.SalesCartItem();
-                temp_item.amount = resp_detail.res_item.productPrice.ToDouble();
-                temp_item.productCode = resp_detail.res_item.productCode;
-                temp_item.productId = resp_detail.res_item.productId;
-                temp_item.productImg = resp_detail.res_item.productImg;
-                temp_item.productName = resp_detail.res_item.productName;
-                temp_item.productPrice = resp_detail.res_item.productPrice.ToDouble();
-                // The quantity comes from the earlier order, while the price and other fields come
-                // from the current product record. Both amount and productPrice get the current
-                // unit price.
-                temp_item.quantity = b.quantity;
-                temp_item.standName = resp_detail.res_item.standName;
-                temp_item.skuId = resp_detail.res_item.skuId;
-                temp_item.Deductible = resp_detail.res_item.IsCoupon;
-                // The item is appended to the shared static list, so every tap adds another entry
-                // and the whole accumulated list is sent each time.
-                ConfirmOrder.confimitems.Add(temp_item);
-                jil = BigJson.Jil.Serialize(ConfirmOrder.confimitems, new BigJson.Jil.Options(dateFormat: BigJson.Jil.DateTimeFormat.MicrosoftStyleUtcOffset));
-
-            }
-            var parmeter = new
-            {
-                sales_cart_items = jil
-
-            };
-            // Takes the connection settings stored under this key in the user's variables;
-            // access_Url and Endpoint are joined with the fixed path below.
-            var temp_var = (App.Current as App).UserVar.var[@"yes"];
-            var url_pay = temp_var.access_Url + temp_var.Endpoint + @"/PHCsalesCartItems/RALBEVAN.WOAPI.LightPawn.CNext";
-            using (var res_pay = new RestClient())
-            {
-                res_pay.SetOdataConfig(url_pay, @"Post", Method.POST);
-                parameter_Next pay_par3 = new parameter_Next()
-                {
-                    sales_cart_items = ConfirmOrder.confimitems,
-                };
-                res_pay.request.AddParameters(pay_par3, @"req");
-
-
-                // The response is not inspected, so the user gets no feedback from this call.
-                var rep = await res_pay.runAsync();
-
-            }
-        }
-        async void Confirm_Click(object sender, EventArgs e)
-        {
-            var t = (Model.SalesOrderItem)(sender as Button).BindingContext;
-            // An alert appears only on failure; on success the page shows nothing new.
-            var task1 = Store.ChangeStatus(t.documentId, "已取消", OrderRefundStatusEnum.Order_Confirm);
-            var Cancel = await task1;
-            if (!Cancel.ReturnIsSuccess)
-            {
-                await DisplayAlert("提示", Cancel.ErrDescription, "确认");
-
-            }
-
-        }
-        async void Comment_Click(object sender, EventArgs e)
-        {
-            var t = (Model.SalesOrderItem)(sender as Button).BindingContext;
-            // The review page gets the product and order identifiers from this item.
-            await Navigation.PushAsync(new OrderComment(t.productName, t.productImg, t.productId, t.documentId, t.documentNo));
-            
-            
-            
-            
-        }
-
-        async void PayAgain_Click(object sender, EventArgs e)
-        {
-
-        }
-
         private sealed partial class ci
         {
             internal object LoadDataTemplate()

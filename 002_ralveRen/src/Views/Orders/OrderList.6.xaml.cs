@@ -3,7 +3,6 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Orders {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderList : ContentPage {
         private sealed partial class OrderTemplates {
             internal sealed partial class OrderItemTemplate {

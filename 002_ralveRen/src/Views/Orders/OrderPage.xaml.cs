@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ralveRen.Models;
 using ralveRen.ViewModels;
-using ralveRen.Interface;
 using ralveRen.Views.Account;
 
 namespace ralveRen.Views.Orders

@@ -73,8 +73,8 @@ namespace ralveRen.Views.Tasks
                                 // The "control" field is sent with the value "complaints"
                                 // alongside the file.
                                 content.Add(new StringContent("complaints"), "control");
-                                using var httpResponseMessage = await client.PostAsync("https://app.example/api/FileUpload/UpAlbum/"
-                                    + viewModel.Complaint.Id, content);
+                                using var httpResponseMessage = await client.PostAsync(Utility.ServerSetting.Address("https://app.example/api/FileUpload/UpAlbum/"
+                                    + viewModel.Complaint.Id), content);
                                 if (httpResponseMessage.IsSuccessStatusCode)
                                 {
                                     var res = await httpResponseMessage.Content.ReadAsStringAsync();

@@ -50,7 +50,7 @@ namespace ralveRen.Views.Tasks {
                         content.Add(new StreamContent(buffers), "file", "upload.jpg");
                         content.Add(new StringContent("tasks"), "control");
                         
-                        using (var response = await client.PostAsync("https://tasks.example/api/FileUpload/UpFile", content)) {
+                        using (var response = await client.PostAsync(Utility.ServerSetting.Address("https://tasks.example/api/FileUpload/UpFile"), content)) {
                             if (response.IsSuccessStatusCode) {
                                 var thumb = await response.Content.ReadAsStringAsync();
                                 viewModel.Task.Thumb = thumb.ToString();
@@ -77,6 +77,10 @@ namespace ralveRen.Views.Tasks {
             viewModel.Task.Level = level;
         }
         
+        void Next_Clicked(object sender, System.EventArgs e) {
+            viewModel.SaveCommand.Execute(null);
+        }
+
         void BathChk_CheckedChanged(object sender, CheckedChangedEventArgs e) {
             // Unchecking clears both the model value and the entry so the batch size is not kept.
             if (!e.Value) {

@@ -72,7 +72,7 @@ namespace ralveRen.Views.Tasks
                                 {
                                     content.Add(new StreamContent(ms), "file", "upload.jpg");
                                     content.Add(new StringContent("schedules"), "control");
-                                    using (var r = await client.PostAsync("https://app.example/api/FileUpload/UpAlbum/" + viewModel.Schedule.Id.ToString(), content))
+                                    using (var r = await client.PostAsync(Utility.ServerSetting.Address("https://app.example/api/FileUpload/UpAlbum/" + viewModel.Schedule.Id.ToString()), content))
                                     {
                                         if (r.IsSuccessStatusCode)
                                         {

@@ -83,7 +83,7 @@ namespace ralveRen.Views.Tasks
                                     content.Add(new StringContent("tasks"), "control");
                                     // The task id is part of the URL, so the picture is attached
                                     // to this task on the server.
-                                    using (HttpResponseMessage response = await client.PostAsync("https://tasks.example/api/FileUpload/UpAlbum/" + viewModel.Task.Id, content))
+                                    using (HttpResponseMessage response = await client.PostAsync(Utility.ServerSetting.Address("https://tasks.example/api/FileUpload/UpAlbum/" + viewModel.Task.Id), content))
                                     {
                                         if (response.IsSuccessStatusCode)
                                         {
@@ -239,7 +239,7 @@ namespace ralveRen.Views.Tasks
                         {
                             content.Add(new StreamContent(mSream), "file", "upload.jpg");
                             content.Add(new StringContent("tasks"), "control");
-                            using (HttpResponseMessage response = await client.PostAsync("https://tasks.example/api/FileUpload/UpFile", content))
+                            using (HttpResponseMessage response = await client.PostAsync(Utility.ServerSetting.Address("https://tasks.example/api/FileUpload/UpFile"), content))
                             {
                                 if (response.IsSuccessStatusCode)
                                 {

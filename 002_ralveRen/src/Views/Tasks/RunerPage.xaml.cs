@@ -92,7 +92,7 @@ namespace ralveRen.Views.Tasks
                             multiContent.Add(new StreamContent(buffer), "file", "upload.jpg");
                             multiContent.Add(new StringContent("tasks"), "control");
 
-                            using (HttpResponseMessage response = await client.PostAsync("https://tasks.example/api/FileUpload/UpFile", multiContent))
+                            using (HttpResponseMessage response = await client.PostAsync(Utility.ServerSetting.Address("https://tasks.example/api/FileUpload/UpFile"), multiContent))
                             {
                                 if (response.IsSuccessStatusCode)
                                 {

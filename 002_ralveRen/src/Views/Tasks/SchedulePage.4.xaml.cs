@@ -6,8 +6,6 @@ using ralveRen.Services;
 
 namespace ralveRen.Views.Tasks
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [QueryProperty(nameof(TaskId), "id")]
     public partial class SchedulePage : ContentPage
     {
         private static DataTemplate CreateLinkImageTemplate()

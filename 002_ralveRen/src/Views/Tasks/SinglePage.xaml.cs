@@ -67,7 +67,7 @@ namespace ralveRen.Views.Tasks
                                     {new StringContent("steps"),"control" }
                                 })
                                 {
-                                    using (var response = await client.PostAsync("https://files.example/api/FileUpload/UpFile", content))
+                                    using (var response = await client.PostAsync(Utility.ServerSetting.Address("https://files.example/api/FileUpload/UpFile"), content))
                                     {
                                         if (response.IsSuccessStatusCode)
                                         {

@@ -73,7 +73,7 @@ namespace ralveRen.Views.Tasks
                                     content.Add(new StreamContent(ms), "file", $"upload.jpg");
                                     content.Add(new StringContent("steps"), "control");
 
-                                    using (var resp = await client.PostAsync("https://tasks.example/api/FileUpload/UpFile", content))
+                                    using (var resp = await client.PostAsync(Utility.ServerSetting.Address("https://tasks.example/api/FileUpload/UpFile"), content))
                                     {
                                         if (resp.IsSuccessStatusCode)
                                         {

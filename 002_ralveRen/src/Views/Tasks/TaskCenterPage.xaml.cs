@@ -3,6 +3,7 @@ using System.Threading;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ralveRen.ViewModels;
+using ralveRen.ViewModels.Tasks;
 
 namespace ralveRen.Views.Tasks
 {

@@ -1,4 +1,3 @@
-using ralveRen.Helper;
 using ralveRen.Models;
 using ralveRen.ViewModels;
 using ralveRen.Views.Helper;
@@ -69,7 +68,7 @@ namespace ralveRen.Views.Tasks
                         content.Add(new StreamContent(ms), "file", "upload.jpg");
                         content.Add(new StringContent("id"), viewModel.Task.Id.ToString());
                         content.Add(new StringContent("tasks"), "control");
-                        using var httpResponseMessage = await client.PostAsync("https://tasks-service.example/api/FileUpload/UpAlbum/" + viewModel.Task.Id.ToString(), content);
+                        using var httpResponseMessage = await client.PostAsync(Utility.ServerSetting.Address("https://tasks-service.example/api/FileUpload/UpAlbum/" + viewModel.Task.Id.ToString()), content);
                         if (httpResponseMessage.IsSuccessStatusCode)
                         {
                             var results = await httpResponseMessage.Content.ReadAsStringAsync();

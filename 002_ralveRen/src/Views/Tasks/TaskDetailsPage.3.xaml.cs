@@ -6,11 +6,9 @@ using Plugin.Media;
 using Plugin.Media.Abstractions;
 using ralveRen.Utility;
 using ralveRen.Models;
-using ralveRen.Controllers;
 
 namespace ralveRen.Views.Tasks
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TaskDetailsPage : ContentPage
     {
 		public TaskDetailsPage()
@@ -96,11 +94,6 @@ namespace ralveRen.Views.Tasks
 
 				return grid;
 			});
-		}
-
-		void Photos_SelectionChanged(object sender, SelectionChangedEventArgs e)
-		{
-
 		}
 	}
 

@@ -1,4 +1,3 @@
-using ralveRen.Data;
 using ralveRen.Models;
 using ralveRen.Services;
 using ralveRen.ViewModels;
@@ -11,17 +10,8 @@ using Xamarin.Forms.Xaml;
 
 namespace ralveRen.Views.Tasks
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TaskDetailsPage : ContentPage
     {
-        public TaskDetailsPage()
-        {
-            InitializeComponent();
-            // The view model receives Navigation so it can push and pop pages itself.
-            BindingContext = new TaskDetailsViewModel(Navigation);
-            
-        }
-
         private static DataTemplate CreateServerImageTemplate()
         {
             return new DataTemplate(() =>

@@ -1,6 +1,5 @@
 using ralveRen.Models;
 using ralveRen.Services;
-using ralveRen.Services.Helper;
 using ralveRen.ViewModels;
 using ralveRen.Views.Admin;
 using ralveRen.Views.Helper;
@@ -76,7 +75,7 @@ namespace ralveRen.Views.Tasks
                                     content.Add(new StreamContent(memoryStream), "file", "upload.jpg");
                                     content.Add(new StringContent(viewModel.Task.Id.ToString()), "id");
                                     content.Add(new StringContent("tasks"), "control");
-                                    using (HttpResponseMessage response2 = await client.PostAsync($"https://app.example/api/FileUpload/UpAlbum/{viewModel.Task.Id}", content))
+                                    using (HttpResponseMessage response2 = await client.PostAsync(Utility.ServerSetting.Address($"https://app.example/api/FileUpload/UpAlbum/{viewModel.Task.Id}"), content))
                                     {
                                         if (response2.IsSuccessStatusCode)
                                         {
@@ -187,7 +186,7 @@ namespace ralveRen.Views.Tasks
                     {
                         content.Add(new StreamContent(memoryStream), "file", "upload.jpg");
                         content.Add(new StringContent("tasks"), "control");
-                        using (HttpResponseMessage response2 = await client.PostAsync("https://app.example/api/FileUpload/UpFile", content))
+                        using (HttpResponseMessage response2 = await client.PostAsync(Utility.ServerSetting.Address("https://app.example/api/FileUpload/UpFile"), content))
                         {
                             if (response2.IsSuccessStatusCode)
                             {

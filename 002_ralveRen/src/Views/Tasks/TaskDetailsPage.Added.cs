@@ -1,0 +1,19 @@
+// Added: hands the code-built templates of TaskDetailsPage.3 (step row) and TaskDetailsPage.4 (photo)
+// to the views of TaskDetailsPage.xaml, which binds them through StepTemplate and PhotoTemplate, and
+// the photo template that TaskDetailsPage.3 names but no file defines.
+using Xamarin.Forms;
+
+namespace ralveRen.Views.Tasks
+{
+    public partial class TaskDetailsPage
+    {
+        public DataTemplate StepTemplate => CreateTaskTemplate();
+
+        public DataTemplate PhotoTemplate => CreateLocalImageTemplate();
+
+        DataTemplate CreatePhotoTemplate()
+        {
+            return CreateServerImageTemplate();
+        }
+    }
+}
