@@ -11,7 +11,6 @@ using Com.Amap.Api.Track.Query.Entity;
 using Com.Amap.Api.Track.Query.Model;
 using ralveRen.Controls;
 using ralveRen.Droid;
-using ralveRen.Droid.Assets;
 using ralveRen.Models;
 using ralveRen.Models.Service;
 using Java.Util;
@@ -185,7 +184,7 @@ namespace ralveRen.Droid
             base.OnLayout(changed, l, t, r, b);
             // Forces the child layout to exactly fill the renderer's bounds, giving it coordinates
             // relative to this view. For l=0 and r=1080, the width is 1080.
-            var msw = View.MeasureSpec.MakeMeasureSpec(r - l, Android.Views.MeasureSpecMode.Exactly);
+            var msw = MeasureSpec.MakeMeasureSpec(r - l, Android.Views.MeasureSpecMode.Exactly);
             var msh = MeasureSpec.MakeMeasureSpec(b - t, Android.Views.MeasureSpecMode.Exactly);
             layout.Measure(msw, msh);
             layout.Layout(0, 0, r - l, b - t);

@@ -94,6 +94,7 @@ namespace ralveRen.ViewModels
                     Address.City = arg.Cityname;
                     Address.County = arg.Adname;
                     Address.Detailed = arg.Address.ToString();
+                    OnPropertyChanged(nameof(Address));
                 }
             });
 
@@ -115,8 +116,7 @@ namespace ralveRen.ViewModels
         {
             if (addrarg != null)
             {
-                // Saved addresses are sent as a JSON string, while Confirm sends the Address
-                // object; receivers must subscribe with the matching argument type.
+                // Saved addresses are sent as a JSON string, as Confirm does with a new one.
                 MessagingCenter.Send(this, TypeStr, JsonSerializer.Serialize<Address>(addrarg));
                 await App.Current.MainPage.Navigation.PopAsync();
             }
@@ -139,7 +139,7 @@ namespace ralveRen.ViewModels
                     MessagingCenter.Send(new object(), "Hi", "请完善信息后再提交！");
                 else
                 {
-                    MessagingCenter.Send(this, TypeStr, Address);
+                    MessagingCenter.Send(this, TypeStr, JsonSerializer.Serialize<Address>(Address));
                     await App.Current.MainPage.Navigation.PopAsync();
                 }
 

@@ -44,14 +44,14 @@ namespace ralveRen.ViewModels
                     if (response.IsSuccessful)
                     {                        
                         //信息写入缓存
-                        Application.Current.Properties.Add("userId", data.Id);
-                        Application.Current.Properties.Add("avatar", data.Avatar);
-                        Application.Current.Properties.Add("userName", data.RealName);
-                        Application.Current.Properties.Add("mobile", data.Mobile);
-                        Application.Current.Properties.Add("state", data.State);
-                        Application.Current.Properties.Add("invCode", data.InvCode);
-                        Application.Current.Properties.Add("level", data.Level);
-                        Application.Current.Properties.Add("role", data.Role);
+                        Application.Current.Properties["userId"] = data.Id;
+                        Application.Current.Properties["avatar"] = data.Avatar;
+                        Application.Current.Properties["userName"] = data.RealName ?? data.Mobile;
+                        Application.Current.Properties["mobile"] = data.Mobile;
+                        Application.Current.Properties["state"] = data.State;
+                        Application.Current.Properties["invCode"] = data.InvCode;
+                        Application.Current.Properties["level"] = data.Level;
+                        Application.Current.Properties["role"] = data.Role;
                         // After a successful login, returns to the page that opened the login
                         // page.
                         await Application.Current.MainPage.Navigation.PopAsync();

@@ -172,7 +172,7 @@ namespace ralveRen.ViewModels
                     MessagingCenter.Send(new Object(), "Hi", "注册成功！");
                     Application.Current.Properties.Add("userId", uu.Id);
                     Application.Current.Properties.Add("avatar", uu.Avatar);
-                    Application.Current.Properties.Add("userName", uu.RealName);
+                    Application.Current.Properties.Add("userName", uu.RealName ?? uu.Mobile);
                     Application.Current.Properties.Add("mobile", uu.Mobile);
                     Application.Current.Properties.Add("state", uu.State);
                     Application.Current.Properties.Add("invCode", uu.InvCode);

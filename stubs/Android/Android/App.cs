@@ -17,16 +17,32 @@ namespace Android.App
 
         public Intent Intent { get; set; }
 
+        // The activity on top: the one created last and not finished (read and set by the Plugin.CurrentActivity stand-in).
+        internal static Activity Current { get; set; }
+        Activity below;
+        bool finished;
+
         protected virtual void OnCreate(Bundle savedInstanceState) { }
 
         internal void PerformCreate(Intent intent, Bundle savedInstanceState)
         {
             Intent = intent;
+            below = Current;
+            Current = this;
             OnCreate(savedInstanceState);
         }
 
-        // Nothing is on screen to close; the activity simply is not used again.
-        public virtual void Finish() { }
+        // Nothing is on screen to close; the activity is not used again and the one below it is on top again.
+        public virtual void Finish()
+        {
+            finished = true;
+            if (Current != this)
+                return;
+            var next = below;
+            while (next != null && next.finished)
+                next = next.below;
+            Current = next;
+        }
 
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
     }
@@ -58,6 +74,8 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ActivityAttribute : Attribute
     {
+        public string Name { get; set; }
+        public bool Exported { get; set; }
         public string Label { get; set; }
         public string Icon { get; set; }
         public string Theme { get; set; }

@@ -15,19 +15,16 @@ namespace ralveRen.Views.Tasks
     public partial class SchedulePage : ContentPage
     {
         /// <summary>
-        /// Filled from the "id" query parameter, which Shell sets only after the constructor has
-        /// run, so the parameterless constructor reads it while it is still Guid.Empty.
+        /// Filled from the "id" query parameter, which Shell sets after the parameterless
+        /// constructor has run, so the view model is built here with the routed id.
         /// </summary>
-        public Guid TaskId { get; set; }
+        public string TaskId { set { BindingContext = viewModel = new ScheduleViewModel(Guid.Parse(value)); } }
 
         public ScheduleViewModel viewModel;
 
         public SchedulePage()
         {
             InitializeComponent();
-            // TaskId is still default here, so the view model is built with Guid.Empty rather than
-            // the routed id.
-            BindingContext = viewModel = new ScheduleViewModel(TaskId);
 
             // Each constructor subscribes to the same four messages with this page as subscriber;
             // none of them is unsubscribed here, so the handlers stay registered after the page is

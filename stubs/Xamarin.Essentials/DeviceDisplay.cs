@@ -1,0 +1,22 @@
+// Stands in for Xamarin.Essentials DeviceDisplay: a fixed 1080x1920 phone screen at density 3.
+namespace Xamarin.Essentials
+{
+    public readonly struct DisplayInfo
+    {
+        public DisplayInfo(double width, double height, double density)
+        {
+            Width = width;
+            Height = height;
+            Density = density;
+        }
+
+        public double Width { get; }
+        public double Height { get; }
+        public double Density { get; }
+    }
+
+    public static class DeviceDisplay
+    {
+        public static DisplayInfo MainDisplayInfo => new DisplayInfo(1080, 1920, 3);
+    }
+}
