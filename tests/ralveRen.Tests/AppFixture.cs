@@ -33,6 +33,38 @@ public sealed class AppFixture : IDisposable
     }
 
     public void Dispose() => Server.StopAsync().GetAwaiter().GetResult();
+
+    /// <summary>Runs one console command, as a user types it, and returns the screen after it.</summary>
+    public string Do(string command) => Screen.Execute(command);
+
+    /// <summary>The number of the interactive element whose block on the current screen holds the text.</summary>
+    public int Number(string text, int occurrence = 1)
+    {
+        var lines = Screen.Render().Split('\n');
+        for (int i = 0; i < lines.Length; i++)
+        {
+            if (!lines[i].Contains(text) || --occurrence > 0) continue;
+            for (int j = i; j >= 0; j--)
+            {
+                var m = System.Text.RegularExpressions.Regex.Match(lines[j], @"^\s*\[(\d+)\]");
+                if (m.Success) return int.Parse(m.Groups[1].Value);
+                if (!lines[j].StartsWith(" ")) break;
+            }
+        }
+        throw new InvalidOperationException($"no element holds '{text}' on:\n{Screen.Render()}");
+    }
+
+    public string Tap(string text, int occurrence = 1) => Do($"tap {Number(text, occurrence)}");
+    public string Type(string text, string value) => Do($"type {Number(text)} {value}");
+
+    /// <summary>Back to the first tab's root, with every dialog answered and pushed page popped.</summary>
+    public void Home()
+    {
+        for (int i = 0; i < 10 && (Screen.Render().Contains("(answer ") || Screen.Application.MainPage.Navigation.ModalStack.Count > 0
+            || ((Xamarin.Forms.Shell)Screen.Application.MainPage).CurrentPage.Navigation.NavigationStack.Count > 1); i++)
+            Do("back");
+        Do("tab 1");
+    }
 }
 
 [CollectionDefinition("App")]
