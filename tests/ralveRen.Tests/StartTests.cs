@@ -9,10 +9,20 @@ public class StartTests(AppFixture app)
     [Fact]
     public void StartPicksTheme() => Assert.Equal("LightTheme", app.Screen.Application.Properties["theme"]);
 
+    // Issue 5: the launcher ran MainActivity.OnCreate to its end (the track client comes last but one), and the tabs switch.
+    [Fact]
+    public void StartRunsMainActivityThrough()
+    {
+        Assert.NotNull(ralveRen.Droid.MainActivity.aMapTrackClient);
+        app.Home();
+        Assert.Contains("tabs: 1 首页 | 2 排行 | 3 发布 | 4 消息 | 5 我的*", app.Do("tab 5"));
+    }
+
     // Issue 6 / A1: with the setting, 首页 shows the server's adverts, notices, menus and online tasks.
     [Fact]
     public void HomeShowsServerData()
     {
+        app.Home();
         var d = app.Data;
         var online = d.Tasks.Where(t => t.Status == "展示中" && t.Residue > 0 && t.OverTime > DateTime.Now).ToList();
         var page = app.Screen.WaitFor(online[0].Caption);
