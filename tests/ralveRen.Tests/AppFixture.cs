@@ -65,6 +65,35 @@ public sealed class AppFixture : IDisposable
             Do("back");
         Do("tab 1");
     }
+
+    bool LoggedIn => Screen.Application.Properties.ContainsKey("userId");
+
+    /// <summary>Logs in through the UI (我的 -> 登录 / 注册 -> Login page), logging out first if another user is in; ends on Home().</summary>
+    public void LoginAs(string mobile, string password)
+    {
+        Home();
+        if (LoggedIn && Equals(Screen.Application.Properties.TryGetValue("mobile", out var m) ? m : null, mobile)) return;
+        Logout();
+        Do("tab 5");
+        Tap("登录 / 注册");
+        Type("登录手机号", mobile);
+        Type("登录密码", password);
+        Tap("button: 登录");
+        for (int i = 0; i < 3 && Screen.Render().Contains("(answer "); i++) Do("answer 确定");
+        if (!LoggedIn) throw new InvalidOperationException($"login as {mobile} failed:\n{Screen.Render()}");
+        Home();
+    }
+
+    /// <summary>Logs out the way a user does, with the 我的 page's 退出登录 button; nothing when nobody is logged in. Ends on Home().</summary>
+    public void Logout()
+    {
+        Home();
+        if (!LoggedIn) return;
+        Do("tab 5");
+        Screen.WaitFor("退出登录");
+        Tap("button: 退出登录");
+        Home();
+    }
 }
 
 [CollectionDefinition("App")]
