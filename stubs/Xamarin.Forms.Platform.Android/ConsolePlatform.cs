@@ -45,9 +45,16 @@ namespace Xamarin.Forms.Platform.Android
             if (subscribed)
                 return;
             subscribed = true;
-            MessagingCenter.Subscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName, (p, a) => AddDialog(a));
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName, (p, a) => AddDialog(a));
-            MessagingCenter.Subscribe<Page, PromptArguments>(Subscriber, Page.PromptSignalName, (p, a) => AddDialog(a));
+            MessagingCenter.Subscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName, (p, a) => { if (Shown(p)) AddDialog(a); });
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName, (p, a) => { if (Shown(p)) AddDialog(a); });
+            MessagingCenter.Subscribe<Page, PromptArguments>(Subscriber, Page.PromptSignalName, (p, a) => { if (Shown(p)) AddDialog(a); });
+        }
+
+        // A page popped off its stack has no view on the phone any more, so its dialogs are not shown (Android drops them too).
+        static bool Shown(Page page)
+        {
+            var main = Application.Current?.MainPage;
+            return page == main || page.Parent != null || System.Linq.Enumerable.Contains(main?.Navigation.ModalStack ?? new Page[0], page);
         }
 
         static void AddDialog(object dialog)
@@ -127,11 +134,36 @@ namespace Xamarin.Forms.Platform.Android
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
 
-        public T Invoke<T>(Func<T> func)
+        // Runs func on this thread and waits for it at most timeout; false when it did not finish in time
+        // (it still runs later).
+        public bool TryInvoke<T>(Func<T> func, int timeoutMilliseconds, out T result)
         {
-            T result = default;
-            Send(_ => result = func(), null);
-            return result;
+            if (IsCurrent)
+            {
+                result = func();
+                return true;
+            }
+            var call = new Call<T>();
+            Post(_ =>
+            {
+                try { call.Result = func(); }
+                catch (Exception e) { call.Error = e; }
+                finally { call.Done.Set(); }
+            }, null);
+            result = default;
+            if (!call.Done.Wait(timeoutMilliseconds))
+                return false;
+            if (call.Error != null)
+                ExceptionDispatchInfo.Capture(call.Error).Throw();
+            result = call.Result;
+            return true;
+        }
+
+        sealed class Call<T>
+        {
+            public readonly ManualResetEventSlim Done = new ManualResetEventSlim();
+            public T Result;
+            public Exception Error;
         }
 
         public override SynchronizationContext CreateCopy() => this;

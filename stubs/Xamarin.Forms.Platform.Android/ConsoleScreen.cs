@@ -2,7 +2,6 @@
 // page) with every interactive element numbered, and runs one command per line
 // (tap N, type N text, pick N index, check N, back, tab N, answer text, quit).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -73,7 +72,8 @@ namespace Xamarin.Forms.Platform.Android
                 string message;
                 try
                 {
-                    message = Ui.Invoke(() => Run((command ?? "").Trim()));
+                    if (!Ui.TryInvoke(() => Run((command ?? "").Trim()), MaxWaitMilliseconds, out message))
+                        message = "(the app is still busy with that)";
                 }
                 catch (Exception e)
                 {
@@ -120,26 +120,30 @@ namespace Xamarin.Forms.Platform.Android
             {
                 Thread.Sleep(PollMilliseconds);
                 var busy = Ui.Pending > 0 || HttpActivity.InFlight > 0 || ThreadPool.PendingWorkItemCount > 0;
-                var (text, found) = Ui.Invoke(Compose);
-                if (text == null)
-                    continue;
-                if (expected != null && text.Contains(expected))
+                var left = (int)Math.Max(1, maxMilliseconds - clock.ElapsedMilliseconds);
+                if (Ui.TryInvoke(Compose, left, out var drawn) && drawn.Item1 != null)
                 {
-                    last = text;
-                    lastTargets = found;
-                    break;
+                    var (text, found) = drawn;
+                    if (expected != null && text.Contains(expected))
+                    {
+                        last = text;
+                        lastTargets = found;
+                        break;
+                    }
+                    if (busy || text != last)
+                    {
+                        last = text;
+                        lastTargets = found;
+                        stableSince = clock.Elapsed;
+                    }
+                    else if (expected == null && (clock.Elapsed - stableSince).TotalMilliseconds >= SettleMilliseconds)
+                        break;
                 }
-                if (busy || text != last)
-                {
-                    last = text;
-                    lastTargets = found;
-                    stableSince = clock.Elapsed;
-                }
-                else if (expected == null && (clock.Elapsed - stableSince).TotalMilliseconds >= SettleMilliseconds)
-                    break;
                 if (clock.ElapsedMilliseconds > maxMilliseconds)
                     break;
             }
+            if (last == null)
+                last = "(the app is not responding)" + Environment.NewLine;
             targets = lastTargets ?? targets;
             rendered = true;
             var sb = new StringBuilder(last);
@@ -183,6 +187,17 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
+        readonly HashSet<Page> enabledPages = new HashSet<Page>();
+
+        bool OnScreen(Page page)
+        {
+            var main = Application.MainPage;
+            for (Element e = page; e != null; e = e.Parent)
+                if (e == main || e is Page p && main != null && main.Navigation.ModalStack.Contains(p))
+                    return true;
+            return false;
+        }
+
         // Runs on the UI thread: brings the page on top to the screen and writes it out.
         (string, List<Target>) Compose()
         {
@@ -199,7 +214,17 @@ namespace Xamarin.Forms.Platform.Android
                     return ("(no page)" + Environment.NewLine, new List<Target>());
                 for (Element e = page; e != null; e = e.Parent)
                     if (e is Page p && !p.IsPlatformEnabled)
+                    {
                         p.IsPlatformEnabled = true;
+                        enabledPages.Add(p);
+                    }
+                // As Android disposes the renderer of a page that left its navigation stack, such a page
+                // is no longer on the platform (its alerts stay pending, as on the phone).
+                foreach (var gone in enabledPages.Where(p => !OnScreen(p)).ToList())
+                {
+                    gone.IsPlatformEnabled = false;
+                    enabledPages.Remove(gone);
+                }
                 if (page != shownPage)
                 {
                     var old = shownPage;
@@ -264,10 +289,12 @@ namespace Xamarin.Forms.Platform.Android
                         act = () => target.Pick(argument);
                     if (act == null)
                         return $"element {n} ({target.What}) cannot be used with {verb}";
-                    if (target.Element is VisualElement ve && !ve.IsEnabled)
+                    if (target.Element is VisualElement ve && !ve.IsEnabled || target.Element is MenuItem mi && !mi.IsEnabled)
                         return $"element {n} ({target.What}) is disabled";
                     act();
                     return null;
+                case "quit":
+                    return "quit ends the command loop (Run)";
                 default:
                     return "unknown command; " + Help;
             }
@@ -326,30 +353,53 @@ namespace Xamarin.Forms.Platform.Android
                 ((IVisualElementController)element).SetValueFromRenderer(IsFocusedKey, focused);
         }
 
-        View ItemView(object owner, DataTemplate template, object item, HashSet<View> used, Element parent)
+        // The view of one list item, made from the item template once and kept while the item is listed
+        // (the nth repeat of an equal item gets its own view).
+        View ItemView(object owner, DataTemplate template, object item, ItemPass pass, Element parent)
         {
             var views = itemViews.GetOrCreateValue(owner);
-            var key = item ?? owner;
-            if (views.TryGetValue(key, out var view) && used.Add(view))
-                return view;
-            if (template is DataTemplateSelector selector)
-                template = selector.SelectTemplate(item, parent);
-            if (template == null)
-                view = new Label { Text = item?.ToString() };
-            else
+            var first = item ?? owner;
+            pass.Seen.TryGetValue(first, out var repeat);
+            pass.Seen[first] = repeat + 1;
+            var key = (first, repeat);
+            if (!views.TryGetValue(key, out var view))
             {
-                var content = template.CreateContent();
-                view = content as View ?? (content as ViewCell)?.View;
-                if (view == null)
-                    return null;
-            }
-            if (parent is ItemsView itemsView)
-                itemsView.AddLogicalChild(view);
-            view.BindingContext = item;
-            if (!views.ContainsKey(key))
+                if (template is DataTemplateSelector selector)
+                    template = selector.SelectTemplate(item, parent);
+                if (template == null)
+                    view = new Label { Text = item?.ToString() };
+                else
+                {
+                    var content = template.CreateContent();
+                    view = content as View ?? (content as ViewCell)?.View;
+                    if (view == null)
+                        return null;
+                }
+                if (parent is ItemsView itemsView)
+                    itemsView.AddLogicalChild(view);
+                view.BindingContext = item;
                 views[key] = view;
-            used.Add(view);
+            }
+            pass.Used.Add(view);
             return view;
+        }
+
+        sealed class ItemPass
+        {
+            public readonly Dictionary<object, int> Seen = new Dictionary<object, int>();
+            public readonly HashSet<View> Used = new HashSet<View>();
+        }
+
+        // Item views whose items left the list are let go.
+        void DropUnused(object owner, ItemPass pass)
+        {
+            if (!itemViews.TryGetValue(owner, out var views))
+                return;
+            foreach (var pair in views.Where(p => !pass.Used.Contains(p.Value)).ToList())
+            {
+                views.Remove(pair.Key);
+                (owner as ItemsView)?.RemoveLogicalChild(pair.Value);
+            }
         }
 
         // ---- the page as text ----
@@ -445,7 +495,7 @@ namespace Xamarin.Forms.Platform.Android
             void WriteMenuItem(MenuItem item, string kind)
             {
                 var name = !string.IsNullOrEmpty(item.Text) ? item.Text : "(icon " + Describe(item.IconImageSource) + ")";
-                Line(Add(new Target { Element = item, What = kind, Tap = () => ((IMenuItemController)item).Activate() }) + kind + ": " + name);
+                Line(Add(new Target { Element = item, What = kind, Tap = () => ((IMenuItemController)item).Activate() }) + kind + ": " + name + (item.IsEnabled ? "" : " (disabled)"));
             }
 
             void WriteSearchHandler(SearchHandler handler)
@@ -466,15 +516,16 @@ namespace Xamarin.Forms.Platform.Android
                 var results = controller.ListProxy;
                 if (!handler.ShowsResults || results == null)
                     return;
-                var used = new HashSet<View>();
+                var pass = new ItemPass();
                 depth++;
                 foreach (var item in results.ToList())
                 {
                     var text = handler.ItemTemplate == null && handler.DisplayMemberName != null ? item?.GetType().GetProperty(handler.DisplayMemberName)?.GetValue(item)?.ToString() : null;
                     Line(Add(new Target { Element = handler, What = "search result", Tap = () => controller.ItemSelected(item) }) + "result:" + (text == null ? "" : " " + text));
                     if (handler.ItemTemplate != null)
-                        WalkIndented(screen.ItemView(handler, handler.ItemTemplate, item, used, null));
+                        WalkIndented(screen.ItemView(handler, handler.ItemTemplate, item, pass, null));
                 }
+                screen.DropUnused(handler, pass);
                 depth--;
             }
 
@@ -571,7 +622,7 @@ namespace Xamarin.Forms.Platform.Android
                             WalkIndented(radioView);
                         }
                         else
-                            Line(number + "radio: " + (radio.IsChecked ? "(o) " : "( ) ") + radio.Content);
+                            Line((number + "radio: " + (radio.IsChecked ? "(o) " : "( ) ") + radio.Content).TrimEnd());
                         break;
                     case Image image:
                         if (image.Source != null)
@@ -633,11 +684,11 @@ namespace Xamarin.Forms.Platform.Android
                 var selectable = view as SelectableItemsView;
                 var mode = selectable?.SelectionMode ?? SelectionMode.None;
                 if (view is StructuredItemsView structured)
-                    WriteLoose(structured.Header);
+                    WriteLoose(structured.Header, view);
                 var items = view.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
                 if (items.Count == 0)
-                    WriteLoose(view.EmptyView);
-                var used = new HashSet<View>();
+                    WriteLoose(view.EmptyView, view);
+                var pass = new ItemPass();
                 var kind = view is CarouselView ? "slide" : "item";
                 for (var i = 0; i < items.Count; i++)
                 {
@@ -648,14 +699,18 @@ namespace Xamarin.Forms.Platform.Android
                     var selected = mode == SelectionMode.Single && Equals(selectable.SelectedItem, item)
                         || mode == SelectionMode.Multiple && selectable.SelectedItems.Contains(item);
                     Line(number + kind + " " + (i + 1) + ":" + (selected ? " (selected)" : ""));
-                    WalkIndented(screen.ItemView(view, view.ItemTemplate, item, used, view));
+                    WalkIndented(screen.ItemView(view, view.ItemTemplate, item, pass, view));
                 }
+                screen.DropUnused(view, pass);
                 if (view is StructuredItemsView footer)
-                    WriteLoose(footer.Footer);
+                    WriteLoose(footer.Footer, view);
             }
 
-            void WriteLoose(object content)
+            void WriteLoose(object content, ItemsView owner = null)
             {
+                // A header, footer or empty view of a list takes the list's binding context, as Android's adapter gives it.
+                if (content is View loose && owner != null && loose.Parent == null)
+                    owner.AddLogicalChild(loose);
                 if (content is View view)
                     Walk(view);
                 else if (content != null)

@@ -69,7 +69,7 @@ namespace ralveRen.ViewModels
             IsBusy = true;
             try
             {
-                string unionId = Application.Current.Properties["userId"].ToString();
+                string unionId = ApplyFor.UserId.ToString();
                 RestRequest request = new RestRequest($"api/ApplyFors/Verify/{unionId}", Method.POST);
                 // The service answers with a bool: true means the verified amount matches, false
                 // means the amounts disagree.

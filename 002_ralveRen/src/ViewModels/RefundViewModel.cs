@@ -113,7 +113,7 @@ namespace ralveRen.ViewModels
                 }
                 else
                 {
-                    MessagingCenter.Send(this, "Ad", "任务操作失败！");
+                    MessagingCenter.Send(this, "Navb", "任务操作失败！");
                 }
             }
             catch (Exception)
