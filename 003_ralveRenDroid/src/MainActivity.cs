@@ -75,6 +75,7 @@ namespace ralveRen.Droid
             DependencyService.Register<ralveRen.Services.IWeChat, Services.WeChat>();
             DependencyService.Register<ralveRen.Services.IAliPay, Services.AliPay>();
             DependencyService.Register<ralveRen.Services.IMessage, Services.MessageAndroid>();
+            DependencyService.Register<ralveRen.Services.IPhotoLibrary, Services.PhotoLibrary>();
             LoadApplication(new App());
 
             // Created after LoadApplication, so renderers built during app load see a null

@@ -37,7 +37,7 @@ namespace ralveRen.Views.Helper
             try
             {
                 HttpClient httpClient = new HttpClient();
-                using (Stream imageStream = await httpClient.GetStreamAsync(Link))
+                using (Stream imageStream = await httpClient.GetStreamAsync(Utility.ServerSetting.Address(Link)))
                 {
                     using (MemoryStream memStream = new MemoryStream())
                     {
