@@ -19,18 +19,14 @@ namespace Xamarin.Essentials
         public double Latitude { get; set; }
         public double Longitude { get; set; }
         public double? Accuracy { get; set; }
-        public DateTimeOffset Timestamp { get; set; } = DateTimeOffset.UtcNow;
-
-        public override string ToString() => $"Latitude: {Latitude}, Longitude: {Longitude}";
     }
 
     public enum GeolocationAccuracy { Default, Lowest, Low, Medium, High, Best }
 
     public class GeolocationRequest
     {
-        public GeolocationRequest() { }
         public GeolocationRequest(GeolocationAccuracy accuracy) => DesiredAccuracy = accuracy;
-        public GeolocationAccuracy DesiredAccuracy { get; set; }
+        public GeolocationAccuracy DesiredAccuracy { get; }
     }
 
     public static class Geolocation

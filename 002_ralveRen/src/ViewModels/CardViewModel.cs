@@ -18,7 +18,8 @@ namespace ralveRen.ViewModels
     /// </summary>
     public class CardViewModel : BaseViewModel
     {
-        public Card Card { get; set; }
+        public Card card;
+        public Card Card { get => card; set => SetProperty(ref card, value); }
         public bool IsUpdate { get; set; }
         public ICommand SaveCommand { get; set; }
 

@@ -157,7 +157,7 @@ namespace ralveRen.ViewModels
         private void ConnectionStateChanged()
         {
             OnPropertyChanged("IsConnected");
-            sendMessageCommand.ChangeCanExecute();
+            SendMessage.ChangeCanExecute();
             Console.WriteLine($"Websocket state {client.State}");
         }
 

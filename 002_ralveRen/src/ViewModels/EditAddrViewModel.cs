@@ -14,7 +14,8 @@ namespace ralveRen.ViewModels
     {
         #region 成员属性
         public Address Address { get; set; }
-        public string Prefix { get; set; }
+        public string prefix;
+        public string Prefix { get => prefix; set => SetProperty(ref prefix, value); }
         public bool IsUpdate { get; set; }
         public System.Windows.Input.ICommand SaveCommand { get; set; }
         #endregion

@@ -98,8 +98,8 @@ namespace ralveRen.ViewModels
                 // The current tick count becomes the order code and is passed to every payment
                 // route as the trade number.
                 string code = DateTime.Now.Ticks.ToString();
-                // Total is the sum of each item's DisPrice; delivery is fixed at zero.
-                Items.ForEach(i => totalFee += i.DisPrice);
+                // Total is the sum of each item's DisPrice times its Count; delivery is fixed at zero.
+                Items.ForEach(i => totalFee += i.DisPrice * i.Count);
                 string userId = Application.Current.Properties["userId"].ToString();
                 Order order = new Order
                 {

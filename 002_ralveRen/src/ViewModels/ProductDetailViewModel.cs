@@ -201,8 +201,7 @@ namespace ralveRen.ViewModels
                     s.ProductId = Product.Id;
                     s.SalePrice = Product.SalePrice;
                     s.Specs = "";
-                    // Weight is stored as the product weight squared; for example, 2 becomes 4.
-                    s.Weight = Product.Weight * Product.Weight;
+                    s.Weight = Product.Weight;
                     s.IsChecked = false;
 
                     RestRequest request = new RestRequest("api/Shopings", Method.POST);

@@ -12,11 +12,9 @@ namespace ralveRen.Views.Account
         public EditAddr(Guid? id)
         {
             InitializeComponent();
-            viewModel = new EditAddrViewModel(id);
-            BindingContext = viewModel;
 
-            // The subscription is keyed to this page and is never unsubscribed here, so each new
-            // page instance adds another handler for "Choose" messages from any EditAddrViewModel.
+            // The view model sends "Choose" from its constructor, so the page subscribes first and
+            // unsubscribes once its own view model is built.
             MessagingCenter.Subscribe<EditAddrViewModel, string>(this, "Choose", async (sender, arg) =>
             {
                 var answer = await DisplayAlert("操作提示", arg, "确定","取消");
@@ -26,6 +24,9 @@ namespace ralveRen.Views.Account
                     await viewModel.GetLocationAsync();
                 }
             });
+            viewModel = new EditAddrViewModel(id);
+            MessagingCenter.Unsubscribe<EditAddrViewModel, string>(this, "Choose");
+            BindingContext = viewModel;
         }
     }
 }

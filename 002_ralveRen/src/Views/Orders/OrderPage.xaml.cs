@@ -18,6 +18,7 @@ namespace ralveRen.Views.Orders
             InitializeComponent();
             viewModel = new OrderViewModel(items);
             BindingContext = viewModel;
+            ItemCtl.ItemTemplate = new DataTemplate(new OrderItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
             // Fixed height of 100 units per order item; an empty list gives a height of zero.
             ItemCtl.HeightRequest = viewModel.Items.Count * 100;
 

@@ -18,7 +18,7 @@ namespace ralveRen.Views.Tasks
         public MapPage(Address source, Address target)
         {
             InitializeComponent();
-            // Assigned before the XAML bindings (Title, Pins, Location, Polyline) can resolve, so
+            // Assigned before the XAML bindings (Title, Pins, Center, Polyline) can resolve, so
             // the map renders from this view model's data.
             BindingContext = viewModel = new MapViewModel(source, target);
         }
