@@ -212,15 +212,20 @@ namespace Xamarin.Forms.Platform.Android
                 var page = TopPage();
                 if (page == null)
                     return ("(no page)" + Environment.NewLine, new List<Target>());
+                var shown = new List<Page>();
                 for (Element e = page; e != null; e = e.Parent)
-                    if (e is Page p && !p.IsPlatformEnabled)
+                    if (e is Page p)
                     {
-                        p.IsPlatformEnabled = true;
-                        enabledPages.Add(p);
+                        shown.Add(p);
+                        if (!p.IsPlatformEnabled)
+                        {
+                            p.IsPlatformEnabled = true;
+                            enabledPages.Add(p);
+                        }
                     }
                 // As Android disposes the renderer of a page that left its navigation stack, such a page
                 // is no longer on the platform (its alerts stay pending, as on the phone).
-                foreach (var gone in enabledPages.Where(p => !OnScreen(p)).ToList())
+                foreach (var gone in enabledPages.Where(p => !shown.Contains(p) && !OnScreen(p)).ToList())
                 {
                     gone.IsPlatformEnabled = false;
                     enabledPages.Remove(gone);
