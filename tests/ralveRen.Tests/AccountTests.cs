@@ -11,31 +11,6 @@ public class AccountTests(AppFixture app)
 
     static string NewMobile() => "135" + Random.Shared.Next(10000000, 99999999);
 
-    // A fresh account in the server's data, so that editing it touches no seed user other tests rely on.
-    User NewUser(string password = "123456")
-    {
-        var u = new User
-        {
-            Id = Guid.NewGuid(), Mobile = NewMobile(), Password = password, Avatar = "/upload/images/noavatar.png", Sex = "未知",
-            Role = "Normal", State = "未实名", Level = "普通会员", Stars = 9, Honor = 1, InvCode = "T" + Random.Shared.Next(10000, 99999),
-            RegTime = DateTime.Now,
-        };
-        u.UserName = u.Mobile;
-        app.Data.Gate.Wait();
-        try { app.Data.Users.Add(u); } finally { app.Data.Gate.Release(); }
-        return u;
-    }
-
-    // Plugin.Media's stand-in picks the first image of this folder.
-    static void Photos(bool withPhoto)
-    {
-        var dir = Directory.CreateTempSubdirectory("ralveRen-photos-").FullName;
-        if (withPhoto)
-            File.WriteAllBytes(Path.Combine(dir, "id.png"), Convert.FromBase64String(
-                "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
-        Environment.SetEnvironmentVariable("RALVEREN_PHOTOS", dir);
-    }
-
     void AnswerAll()
     {
         for (int i = 0; i < 5 && app.Screen.Render().Contains("(answer "); i++) app.Do("answer 确定");
@@ -100,7 +75,7 @@ public class AccountTests(AppFixture app)
     [Fact]
     public void ResetPassword()
     {
-        var user = NewUser();
+        var user = app.NewUser();
         app.Logout();
         app.Do("tab 5");
         app.Tap("登录 / 注册");
@@ -145,16 +120,16 @@ public class AccountTests(AppFixture app)
     [Fact]
     public void EditProfileAndAvatar()
     {
-        var user = NewUser();
+        var user = app.NewUser();
         app.LoginAs(user.Mobile, "123456");
         app.Do("tab 5");
         app.Screen.WaitFor("noavatar.png");
         app.Tap("noavatar.png");
         Assert.Contains("会员信息", app.Screen.WaitFor(user.Mobile));
-        Photos(withPhoto: false);
+        app.Photos(withPhoto: false);
         app.Tap("noavatar.png");
         Assert.Contains("noavatar.png", app.Screen.Render());
-        Photos(withPhoto: true);
+        app.Photos(withPhoto: true);
         Assert.Contains("/upload/avatars/", app.Tap("noavatar.png"));
         app.Type("请输入您的姓名", "赵六");
         app.Do($"pick {app.Number("options: 0=男")} 1");
@@ -169,7 +144,7 @@ public class AccountTests(AppFixture app)
     [Fact]
     public void RealNameVerification()
     {
-        var user = NewUser();
+        var user = app.NewUser();
         app.LoginAs(user.Mobile, "123456");
         app.Do("tab 5");
         app.Tap("toolbar: 设置");
@@ -177,7 +152,7 @@ public class AccountTests(AppFixture app)
         app.Tap("button: 实名认证");
         Assert.Contains("请先填写您的信息", app.Tap("button: 提交实名"));
         app.Do("answer 确定");
-        Photos(withPhoto: true);
+        app.Photos(withPhoto: true);
         app.Type("您的真实姓名", "李四");
         app.Type("您的身份证号", "530102199001011234");
         app.Tap("addnew.png");

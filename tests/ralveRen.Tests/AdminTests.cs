@@ -12,15 +12,9 @@ public class AdminTests(AppFixture app)
 {
     static string Tag() => Guid.NewGuid().ToString("N")[..6];
 
-    T Arrange<T>(Func<Store, T> make)
-    {
-        app.Data.Gate.Wait();
-        try { return make(app.Data); } finally { app.Data.Gate.Release(); }
-    }
-
     Guid Normal => app.Data.Users.Single(u => u.Mobile == "13900000003").Id;
 
-    SuperTask NewTask(string status, int residue = 2) => Arrange(d =>
+    SuperTask NewTask(string status, int residue = 2) => app.Locked(d =>
     {
         var t = new SuperTask
         {
@@ -32,7 +26,7 @@ public class AdminTests(AppFixture app)
         return t;
     });
 
-    Schedule NewSchedule(string status, Complaint complaint = null) => Arrange(d =>
+    Schedule NewSchedule(string status, Complaint complaint = null) => app.Locked(d =>
     {
         var task = d.Tasks.First(t => t.Status == "展示中");
         var s = new Schedule
@@ -118,7 +112,7 @@ public class AdminTests(AppFixture app)
     [Fact]
     public void RealNameRequestsArePassedAndRefused()
     {
-        var (a, b) = Arrange(d =>
+        var (a, b) = app.Locked(d =>
         {
             User Make() => new User { Id = Guid.NewGuid(), Mobile = "136" + Random.Shared.Next(10000000, 99999999), Password = "123456",
                 RealName = "实名" + Tag(), IdCard = "530000199001011234", Role = "Normal", State = "待审核", Level = "普通会员", RegTime = DateTime.Now };
@@ -189,14 +183,14 @@ public class AdminTests(AppFixture app)
         app.Screen.WaitFor(t.Caption);
         app.Tap(t.Caption);
         app.Screen.WaitFor("退款金额");
-        Arrange(d => t.Status = "已暂停");
+        app.Locked(d => t.Status = "已暂停");
         app.Tap("toolbar: 同意退款");
         Alert("任务操作失败！");
         Assert.Contains("任务列表", app.Screen.WaitFor("任务列表"));
         Assert.Equal(2, t.Residue);
     }
 
-    ApplyFor NewWithdrawal(User u, decimal gross) => Arrange(d =>
+    ApplyFor NewWithdrawal(User u, decimal gross) => app.Locked(d =>
     {
         var a = new ApplyFor
         {
@@ -210,14 +204,12 @@ public class AdminTests(AppFixture app)
         return a;
     });
 
-    User NewMember(decimal balance) => Arrange(d =>
+    User NewMember(decimal balance)
     {
-        var u = new User { Id = Guid.NewGuid(), Mobile = "137" + Random.Shared.Next(10000000, 99999999), Password = "123456", RealName = "提现" + Tag(),
-            Role = "Normal", State = "已实名", Level = "普通会员", Balance = balance, RegTime = DateTime.Now };
-        d.Users.Add(u);
-        d.Records.Add(new Record { Id = Guid.NewGuid(), UserId = u.Id, Mode = "充值", Amount = balance, Time = DateTime.Now });
+        var u = app.NewUser("提现", balance);
+        app.Locked(d => d.Records.Add(new Record { Id = Guid.NewGuid(), UserId = u.Id, Mode = "充值", Amount = balance, Time = DateTime.Now }));
         return u;
-    });
+    }
 
     // Withdrawals: 资金任务 -> 提现审核 lists this month's requests; verify checks the applicant's balance, pass pays out, refuse returns the money.
     [Fact]
@@ -252,7 +244,7 @@ public class AdminTests(AppFixture app)
     {
         var u = NewMember(50);
         var a = NewWithdrawal(u, 10);
-        Arrange(d => u.Balance = 500);
+        app.Locked(d => u.Balance = 500);
         Open("资金任务");
         app.Tap("提现审核");
         app.Screen.WaitFor(a.CardNo);
@@ -270,7 +262,7 @@ public class AdminTests(AppFixture app)
     {
         Complaint C(string text) => new Complaint { Id = Guid.NewGuid(), Describe = text, Status = "待处理", ApplyTime = DateTime.Now };
         var (a, b) = (NewSchedule("仲裁中", C("已按要求完成" + Tag())), NewSchedule("仲裁中", C("截图已上传" + Tag())));
-        Arrange(d => { a.PrevStatus = b.PrevStatus = "未通过"; return 0; });
+        app.Locked(d => { a.PrevStatus = b.PrevStatus = "未通过"; return 0; });
         var taker = app.Data.User(Normal);
         var before = taker.Balance;
         Open("仲裁管理");

@@ -34,6 +34,41 @@ public sealed class AppFixture : IDisposable
 
     public void Dispose() => Server.StopAsync().GetAwaiter().GetResult();
 
+    /// <summary>Reads or changes the server's data under its gate, as the server's own requests do.</summary>
+    public T Locked<T>(Func<Store, T> work)
+    {
+        Data.Gate.Wait();
+        try { return work(Data); } finally { Data.Gate.Release(); }
+    }
+
+    public void Locked(Action<Store> work) => Locked(d => { work(d); return 0; });
+
+    /// <summary>A fresh account in the server's data, so that a test's changes touch no seed user other tests rely on.
+    /// With a real name (the prefix and the mobile's last four digits) it is verified; without one it is 未实名.</summary>
+    public User NewUser(string realName = null, decimal balance = 0, string state = null, string refCode = null)
+    {
+        var mobile = "136" + Random.Shared.Next(10000000, 99999999);
+        var u = new User
+        {
+            Id = Guid.NewGuid(), Mobile = mobile, UserName = mobile, Password = "123456", RealName = realName == null ? null : realName + mobile[^4..],
+            Avatar = "/upload/images/noavatar.png", Sex = "未知", Role = "Normal", State = state ?? (realName == null ? "未实名" : "已实名"),
+            Level = "普通会员", Stars = 9, Honor = 1, Balance = balance, InvCode = "T" + Random.Shared.Next(100000, 999999), RefCode = refCode,
+            RegTime = DateTime.Now,
+        };
+        Locked(d => d.Users.Add(u));
+        return u;
+    }
+
+    /// <summary>Points Plugin.Media's stand-in at a new folder holding one image, or none (a cancelled pick).</summary>
+    public void Photos(bool withPhoto = true)
+    {
+        var dir = Directory.CreateTempSubdirectory("ralveRen-photos-").FullName;
+        if (withPhoto)
+            File.WriteAllBytes(Path.Combine(dir, "photo.png"), Convert.FromBase64String(
+                "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
+        Environment.SetEnvironmentVariable("RALVEREN_PHOTOS", dir);
+    }
+
     /// <summary>Runs one console command, as a user types it, and returns the screen after it.</summary>
     public string Do(string command) => Screen.Execute(command);
 

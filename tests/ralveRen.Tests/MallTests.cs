@@ -13,33 +13,7 @@ public class MallTests(AppFixture app)
     static readonly Guid Kefu = Guid.Parse("03ca0e2f-38b8-4afd-83ec-f853aa95acba");
     static readonly Guid SanqiStore = Guid.Parse("0c000000-0000-4000-8000-000000000001");
 
-    // A fresh account, so money, cart, cards and addresses start empty and no other test sees them.
-    User NewUser(decimal balance = 0, string state = "已实名", string refCode = null)
-    {
-        var u = new User
-        {
-            Id = Guid.NewGuid(), Mobile = "134" + Random.Shared.Next(10000000, 99999999), Password = "123456", RealName = "顾客" + Random.Shared.Next(1000, 9999),
-            Avatar = "/upload/avatars/user.png", Role = "Normal", State = state, Level = "普通会员", Balance = balance,
-            InvCode = "M" + Random.Shared.Next(10000, 99999), RefCode = refCode, RegTime = DateTime.Now,
-        };
-        u.UserName = u.Mobile;
-        Change(d => d.Users.Add(u));
-        return u;
-    }
-
-    void Change(Action<Store> change)
-    {
-        app.Data.Gate.Wait();
-        try { change(app.Data); } finally { app.Data.Gate.Release(); }
-    }
-
-    T Read<T>(Func<Store, T> read)
-    {
-        app.Data.Gate.Wait();
-        try { return read(app.Data); } finally { app.Data.Gate.Release(); }
-    }
-
-    void AddAddress(User u) => Change(d => d.Addresses.Add(new Address
+    void AddAddress(User u) => app.Locked(d => d.Addresses.Add(new Address
     {
         Id = Guid.NewGuid(), UserId = u.Id, Contact = u.RealName, Mobile = u.Mobile, County = "文山市", Detailed = "开化中路1号", IsDefault = true,
     }));
@@ -62,7 +36,7 @@ public class MallTests(AppFixture app)
     [Fact]
     public void MallProductAndStore()
     {
-        var u = NewUser();
+        var u = app.NewUser("顾客");
         Login(u);
         var product = OpenProduct("文山三七粉 250g");
         Assert.Contains("文山三七特产店", product);
@@ -72,7 +46,7 @@ public class MallTests(AppFixture app)
         Assert.Contains("三七花茶 100g", store);
 
         app.Tap("lightphone.png");
-        Assert.Contains(Read(d => d.Records.ToList()), r => r.UserId == u.Id && r.Mode == "通话记录" && r.SourceId == SanqiStore);
+        Assert.Contains(app.Locked(d => d.Records.ToList()), r => r.UserId == u.Id && r.Mode == "通话记录" && r.SourceId == SanqiStore);
 
         app.Tap("说看法");
         app.Type("请输入评论内容", "好");
@@ -81,7 +55,7 @@ public class MallTests(AppFixture app)
         app.Type("请输入评论内容", "店家很热情");
         Assert.Contains("评论成功！", app.Tap("发表评论"));
         Answer();
-        Assert.Contains(Read(d => d.Comments.ToList()), c => c.HostId == SanqiStore && c.Content == "店家很热情" && c.UserName == u.RealName);
+        Assert.Contains(app.Locked(d => d.Comments.ToList()), c => c.HostId == SanqiStore && c.Content == "店家很热情" && c.UserName == u.RealName);
 
         var (output, text) = (Console.Out, new StringWriter());
         Console.SetOut(TextWriter.Synchronized(text));
@@ -95,7 +69,7 @@ public class MallTests(AppFixture app)
     [Fact]
     public void CartToOrderPaidOnlineStaysUnpaid()
     {
-        var u = NewUser();
+        var u = app.NewUser("顾客");
         AddAddress(u);
         Login(u);
         OpenProduct("文山三七粉 250g");
@@ -107,11 +81,11 @@ public class MallTests(AppFixture app)
             Assert.Contains("添加成功！", app.Tap("button: 加入购物车"));
             Answer();
         }
-        Assert.Single(Read(d => d.Favorites.Where(f => f.UserId == u.Id).ToList()));
+        Assert.Single(app.Locked(d => d.Favorites.Where(f => f.UserId == u.Id).ToList()));
 
         app.Tap("button: 购物车");
         Assert.DoesNotContain("丘北干辣椒 500g", app.Tap("swipe: 删除", 3));
-        Assert.Equal(2, Read(d => d.Shopings.Count(s => s.UserId == u.Id)));
+        Assert.Equal(2, app.Locked(d => d.Shopings.Count(s => s.UserId == u.Id)));
         app.Tap("label: +", 2);
         app.Do($"check {app.Number("checkbox", 1)}");
         Assert.Contains("合计：￥226", app.Do($"check {app.Number("checkbox", 2)}"));
@@ -127,10 +101,10 @@ public class MallTests(AppFixture app)
         Assert.Contains("支付失败！", app.Screen.WaitFor("支付失败！"));
         app.Home();
 
-        var o = Read(d => d.Orders.Single(x => x.UserId == u.Id));
+        var o = app.Locked(d => d.Orders.Single(x => x.UserId == u.Id));
         Assert.Equal(("未支付", 226m, 2), (o.Status, o.TotalFee, o.Items.Count));
         Assert.Equal(u.RealName, JsonDocument.Parse(o.Address).RootElement.GetProperty("Contact").GetString());
-        Assert.Equal(0, Read(d => d.Shopings.Count(s => s.UserId == u.Id)));
+        Assert.Equal(0, app.Locked(d => d.Shopings.Count(s => s.UserId == u.Id)));
         Assert.Equal(0m, u.Balance);
     }
 
@@ -138,7 +112,7 @@ public class MallTests(AppFixture app)
     [Fact]
     public void BuyNowByBalance()
     {
-        var u = NewUser(balance: 50);
+        var u = app.NewUser("顾客", balance: 50);
         AddAddress(u);
         Login(u);
         OpenProduct("文山三七粉 250g");
@@ -154,7 +128,7 @@ public class MallTests(AppFixture app)
         Answer();
         Assert.Contains("订单状态:待发货", app.Screen.WaitFor("订单状态:待发货"));
 
-        var orders = Read(d => d.Orders.Where(x => x.UserId == u.Id).ToDictionary(x => x.Items[0].Caption, x => x.Status));
+        var orders = app.Locked(d => d.Orders.Where(x => x.UserId == u.Id).ToDictionary(x => x.Items[0].Caption, x => x.Status));
         Assert.Equal("未支付", orders["文山三七粉 250g"]);
         Assert.Equal("待发货", orders["丘北干辣椒 500g"]);
         Assert.Equal(30.1m, u.Balance);
@@ -165,7 +139,7 @@ public class MallTests(AppFixture app)
     [Fact]
     public void AddressesForAnOrder()
     {
-        var u = NewUser();
+        var u = app.NewUser("顾客");
         Login(u);
         OpenProduct("丘北干辣椒 500g");
         app.Tap("button: 立即购买");
@@ -204,7 +178,7 @@ public class MallTests(AppFixture app)
 
         app.Tap("李四");
         app.Tap("swipe: 删除", 2);
-        var left = Read(d => d.Addresses.Where(a => a.UserId == u.Id).ToList());
+        var left = app.Locked(d => d.Addresses.Where(a => a.UserId == u.Id).ToList());
         Assert.Equal(("李四", "云南省", "文山市", "东风西路2号", true), (left.Single().Contact, left.Single().Province, left.Single().County, left.Single().Detailed, left.Single().IsDefault));
         Assert.DoesNotContain("张三", app.Screen.Render());
     }
@@ -214,7 +188,7 @@ public class MallTests(AppFixture app)
     [Fact]
     public void BankCards()
     {
-        var u = NewUser(balance: 100);
+        var u = app.NewUser("顾客", balance: 100);
         Login(u);
         app.Do("tab 5");
         Assert.Contains("您还未绑定提现卡", app.Tap("button: 提现"));
@@ -240,15 +214,15 @@ public class MallTests(AppFixture app)
         app.Type("输入银行分行", "开化支行");
         app.Tap("确定绑定");
         Answer();
-        var cards = Read(d => d.Cards.Where(c => c.UserId == u.Id).ToDictionary(c => c.Bank));
+        var cards = app.Locked(d => d.Cards.Where(c => c.UserId == u.Id).ToDictionary(c => c.Bank));
         Assert.Equal("开化支行", cards["中国银行"].Branch);
         Assert.True(cards["中国银行"].IsDefault);
 
         Assert.Contains("6222000033334444", app.Tap("工商银行"));
-        Assert.True(Read(d => cards["工商银行"].IsDefault && !cards["中国银行"].IsDefault));
+        Assert.True(app.Locked(d => cards["工商银行"].IsDefault && !cards["中国银行"].IsDefault));
         app.Tap("toolbar: (icon ic_action_cards.png)");
         Assert.DoesNotContain("中国银行", app.Tap("swipe: 删除", 2));
-        Assert.Equal("工商银行", Read(d => d.Cards.Single(c => c.UserId == u.Id).Bank));
+        Assert.Equal("工商银行", app.Locked(d => d.Cards.Single(c => c.UserId == u.Id).Bank));
     }
 
     // A20 withdraw to the default card: below the minimum the button stays disabled; 20 goes out as 19.80 + 0.20 fee,
@@ -256,8 +230,8 @@ public class MallTests(AppFixture app)
     [Fact]
     public void WithdrawToDefaultCard()
     {
-        var u = NewUser(balance: 100);
-        Change(d => d.Cards.Add(new Card { Id = Guid.NewGuid(), UserId = u.Id, Account = u.RealName, Bank = "中国银行", Branch = "文山支行", CardNo = "6217000055556666", IsDefault = true, BindDate = DateTime.Now }));
+        var u = app.NewUser("顾客", balance: 100);
+        app.Locked(d => d.Cards.Add(new Card { Id = Guid.NewGuid(), UserId = u.Id, Account = u.RealName, Bank = "中国银行", Branch = "文山支行", CardNo = "6217000055556666", IsDefault = true, BindDate = DateTime.Now }));
         Login(u);
         app.Do("tab 5");
         Assert.Contains("6217000055556666", app.Tap("button: 提现"));
@@ -267,7 +241,7 @@ public class MallTests(AppFixture app)
         Assert.Contains("提现申请提交成功,本次提现服务费0.2元", history);
         Assert.Contains("19.80", history);
         Answer();
-        var apply = Read(d => d.ApplyFors.Single(a => a.UserId == u.Id));
+        var apply = app.Locked(d => d.ApplyFors.Single(a => a.UserId == u.Id));
         Assert.Equal((19.8m, 0.2m, "待审核", "中国银行文山支行"), (apply.Amount, apply.Cost, apply.Status, apply.BankName));
         Assert.Equal(80m, u.Balance);
 
@@ -283,13 +257,13 @@ public class MallTests(AppFixture app)
     [Fact]
     public void WithdrawNeedsRealName()
     {
-        var u = NewUser(balance: 100, state: "待审核");
-        Change(d => d.Cards.Add(new Card { Id = Guid.NewGuid(), UserId = u.Id, Account = u.RealName, Bank = "中国银行", Branch = "文山支行", CardNo = "6217000077778888", IsDefault = true, BindDate = DateTime.Now }));
+        var u = app.NewUser("顾客", balance: 100, state: "待审核");
+        app.Locked(d => d.Cards.Add(new Card { Id = Guid.NewGuid(), UserId = u.Id, Account = u.RealName, Bank = "中国银行", Branch = "文山支行", CardNo = "6217000077778888", IsDefault = true, BindDate = DateTime.Now }));
         Login(u);
         app.Do("tab 5");
         Assert.Contains("请等待实名通过后再进行提现操作！", app.Tap("button: 提现"));
         Answer();
-        Assert.DoesNotContain(Read(d => d.ApplyFors.ToList()), a => a.UserId == u.Id);
+        Assert.DoesNotContain(app.Locked(d => d.ApplyFors.ToList()), a => a.UserId == u.Id);
     }
 
     // A20 my orders: a shipped order (the merchant's side, not in the app, is stood in by the data) is confirmed
@@ -297,9 +271,9 @@ public class MallTests(AppFixture app)
     [Fact]
     public void ConfirmReceiptAndComment()
     {
-        var u = NewUser();
+        var u = app.NewUser("顾客");
         var id = Guid.NewGuid();
-        Change(d => d.Orders.Add(new Order
+        app.Locked(d => d.Orders.Add(new Order
         {
             Id = id, UserId = u.Id, Code = DateTime.Now.Ticks.ToString(), NickName = u.RealName, Status = "待收货", Store = "文山三七特产店", StoreId = SanqiStore,
             TotalFee = 36, Paymode = "余额支付", OrderTime = DateTime.Now.AddDays(-2), PayTime = DateTime.Now.AddDays(-2), Address = "{}", Discount = "暂无优惠",
@@ -309,7 +283,7 @@ public class MallTests(AppFixture app)
         app.Do("tab 5");
         Assert.Contains("三七花茶 100g", app.Tap("待收货"));
         app.Tap("button: 确认收货");
-        Assert.Equal("已完成", Read(d => d.Orders.Single(o => o.Id == id).Status));
+        Assert.Equal("已完成", app.Locked(d => d.Orders.Single(o => o.Id == id).Status));
 
         app.Do("back");
         app.Tap("待收货");
@@ -318,16 +292,16 @@ public class MallTests(AppFixture app)
         app.Type("请输入评论内容", "花茶很香");
         Assert.Contains("评论成功！", app.Tap("发表评论"));
         Answer();
-        Assert.Contains(Read(d => d.Comments.ToList()), c => c.HostId == id && c.Content == "花茶很香");
+        Assert.Contains(app.Locked(d => d.Comments.ToList()), c => c.HostId == id && c.Content == "花茶很香");
     }
 
     // A23: the favourites list opens a product and removes a favourite.
     [Fact]
     public void FavouritesListOpenAndRemove()
     {
-        var u = NewUser();
+        var u = app.NewUser("顾客");
         foreach (var (product, title) in new[] { ("0d000000-0000-4000-8000-000000000001", "文山三七粉 250g"), ("0d000000-0000-4000-8000-000000000003", "丘北干辣椒 500g") })
-            Change(d => d.Favorites.Add(new Favorite { Id = Guid.NewGuid(), UserId = u.Id, HostId = Guid.Parse(product), Title = title, Thumb = "/upload/products/x.jpg", AddTime = DateTime.Now }));
+            app.Locked(d => d.Favorites.Add(new Favorite { Id = Guid.NewGuid(), UserId = u.Id, HostId = Guid.Parse(product), Title = title, Thumb = "/upload/products/x.jpg", AddTime = DateTime.Now }));
         Login(u);
         app.Do("tab 5");
         var list = app.Tap("我的收藏");
@@ -337,15 +311,15 @@ public class MallTests(AppFixture app)
         app.Do("back");
         var first = app.Screen.Render().IndexOf("丘北干辣椒") < app.Screen.Render().IndexOf("文山三七粉") ? "丘北干辣椒 500g" : "文山三七粉 250g";
         Assert.DoesNotContain(first, app.Tap("swipe: 取消收藏", 1));
-        Assert.Equal(first == "丘北干辣椒 500g" ? "文山三七粉 250g" : "丘北干辣椒 500g", Read(d => d.Favorites.Single(f => f.UserId == u.Id).Title));
+        Assert.Equal(first == "丘北干辣椒 500g" ? "文山三七粉 250g" : "丘北干辣椒 500g", app.Locked(d => d.Favorites.Single(f => f.UserId == u.Id).Title));
     }
 
     // A25: the reward page (invitee count, the QR code path) and the invite page (referrer, invitees).
     [Fact]
     public void InviteAndReward()
     {
-        var u = NewUser(refCode: "SHOP01");
-        var invitee = NewUser(refCode: u.InvCode);
+        var u = app.NewUser("顾客", refCode: "SHOP01");
+        var invitee = app.NewUser("顾客", refCode: u.InvCode);
         Login(u);
         app.Do("tab 5");
         app.Tap("邀请好友");
@@ -362,7 +336,7 @@ public class MallTests(AppFixture app)
     [Fact]
     public async Task ChatWithAnotherUser()
     {
-        var u = NewUser();
+        var u = app.NewUser("顾客");
         var server = new Uri(app.Server.Urls.First());
         using var other = new ClientWebSocket();
         await other.ConnectAsync(new Uri($"ws://{server.Authority}/ws"), default);
@@ -410,6 +384,6 @@ public class MallTests(AppFixture app)
         var path = picture.GetProperty("Content").GetString();
         Assert.StartsWith("/upload/users/", path);
         Assert.Contains(path, app.Screen.WaitFor(path));
-        Assert.Equal(4, Read(d => d.Messages.Count(m => m.FromId == u.Id || m.ToId == u.Id)));
+        Assert.Equal(4, app.Locked(d => d.Messages.Count(m => m.FromId == u.Id || m.ToId == u.Id)));
     }
 }

@@ -15,12 +15,6 @@ public class TaskTests(AppFixture app)
 
     static string Unique(string prefix) => prefix + Random.Shared.Next(1000, 9999);
 
-    void Locked(Action change)
-    {
-        app.Data.Gate.Wait();
-        try { change(); } finally { app.Data.Gate.Release(); }
-    }
-
     // A task of the merchant, as the server keeps it once published, paid and audited.
     SuperTask Task(string status = "展示中", string level = "普通会员", int count = 2)
     {
@@ -32,7 +26,7 @@ public class TaskTests(AppFixture app)
             Describe = "按要求截图", Status = status, Paymode = "微信支付", PublishTime = DateTime.Now,
             PayTime = status == "未支付" ? null : DateTime.Now, OverTime = DateTime.Now.AddDays(3),
         };
-        Locked(() => app.Data.Tasks.Add(t));
+        app.Locked(d => d.Tasks.Add(t));
         return t;
     }
 
@@ -44,29 +38,8 @@ public class TaskTests(AppFixture app)
             Thumb = t.Thumb, Earning = t.Commission + t.Principal, Status = status, TakeTime = DateTime.Now,
             SubmitTime = status == "待审核" ? DateTime.Now : null,
         };
-        Locked(() => { app.Data.Schedules.Add(s); t.Residue--; });
+        app.Locked(d => { d.Schedules.Add(s); t.Residue--; });
         return s;
-    }
-
-    User NewUser()
-    {
-        var mobile = "136" + Random.Shared.Next(10000000, 99999999);
-        var u = new User
-        {
-            Id = Guid.NewGuid(), Mobile = mobile, UserName = mobile, Password = Pwd, RealName = Unique("接单人"), Avatar = "/upload/images/noavatar.png",
-            Role = "Normal", State = "已实名", Level = "普通会员", Stars = 9, Honor = 1, InvCode = Unique("T"), RegTime = DateTime.Now,
-        };
-        Locked(() => app.Data.Users.Add(u));
-        return u;
-    }
-
-    // Plugin.Media's stand-in picks the first image of this folder.
-    static void Photos()
-    {
-        var dir = Directory.CreateTempSubdirectory("ralveRen-task-photos-").FullName;
-        File.WriteAllBytes(Path.Combine(dir, "p.png"), Convert.FromBase64String(
-            "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
-        Environment.SetEnvironmentVariable("RALVEREN_PHOTOS", dir);
     }
 
     /// <summary>Waits for the alert holding the text, answers it with 确定 and returns the screen before the answer.</summary>
@@ -152,7 +125,7 @@ public class TaskTests(AppFixture app)
     [Fact]
     public void PublishOrdinaryTask()
     {
-        Photos();
+        app.Photos();
         app.LoginAs(Merchant, Pwd);
         app.Do("tab 3");
         app.Tap("+发布任务");
@@ -228,7 +201,7 @@ public class TaskTests(AppFixture app)
     [Fact]
     public void PublishStepTask()
     {
-        Photos();
+        app.Photos();
         app.LoginAs(Merchant, Pwd);
         app.Do("tab 3");
         app.Tap("+发布任务");
@@ -277,7 +250,7 @@ public class TaskTests(AppFixture app)
 
         // A task with no place left is no longer on 首页; 往期任务 still opens it, and the page refuses it too.
         var full = Task();
-        Locked(() => full.Residue = 0);
+        app.Locked(d => full.Residue = 0);
         app.Home();
         app.Tap("往期任务");
         app.Screen.WaitFor(full.Caption);
@@ -307,7 +280,7 @@ public class TaskTests(AppFixture app)
     [Fact]
     public void SubmitProofWithPhotos()
     {
-        Photos();
+        app.Photos();
         var t = Task();
         app.LoginAs(Normal, Pwd);
         var s = Taken(t, UserOf(Normal), "待提交");
@@ -329,7 +302,7 @@ public class TaskTests(AppFixture app)
     public void PublisherPassesAndRefusesProof()
     {
         var t = Task();
-        var (a, b) = (NewUser(), NewUser());
+        var (a, b) = (app.NewUser("接单人"), app.NewUser("接单人"));
         var (sa, sb) = (Taken(t, a, "待审核"), Taken(t, b, "待审核"));
         Assert.Equal(0m, a.Balance);
         OpenOwn(t, "展示中");
@@ -352,9 +325,9 @@ public class TaskTests(AppFixture app)
     [Fact]
     public void PayTaskByAlipayThenByEarnedBalance()
     {
-        var u = NewUser();
+        var u = app.NewUser("接单人");
         var own = Task(status: "未支付");
-        Locked(() => { own.HostId = u.Id; own.Mobile = u.Mobile; own.Commission = 1; own.Principal = 0; own.TotalFee = 2; });
+        app.Locked(d => { own.HostId = u.Id; own.Mobile = u.Mobile; own.Commission = 1; own.Principal = 0; own.TotalFee = 2; });
         var job = Task();
         var s = Taken(job, u, "待审核");
         var total = Math.Round(own.TotalFee * 1.06m, 2);
@@ -485,7 +458,7 @@ public class TaskTests(AppFixture app)
     {
         var t = Task();
         var step = new Step { Id = Guid.NewGuid(), SearNo = 1, Name = "第一步", Describe = "扫码" };
-        Locked(() => t.Steps.Add(step));
+        app.Locked(d => t.Steps.Add(step));
         OpenOwn(t, "展示中");
         app.Tap("label: 扫码");
         app.Screen.WaitFor("步骤信息");

@@ -14,21 +14,9 @@ public class TaskJobsTests2(AppFixture app)
     // A fresh taker, so that the tasks it takes clash with no seed user other tests rely on.
     User NewUser(string name)
     {
-        var mobile = "136" + Random.Shared.Next(10000000, 99999999);
-        var u = new User
-        {
-            Id = Guid.NewGuid(), Mobile = mobile, UserName = mobile, RealName = name + mobile[^4..], Password = "123456",
-            Avatar = "/upload/avatars/user.png", Role = "Normal", State = "已实名", Level = "普通会员", RegTime = DateTime.Now,
-        };
-        Locked(db => db.Users.Add(u));
+        var u = app.NewUser(name);
         app.LoginAs(u.Mobile, "123456");
         return u;
-    }
-
-    void Locked(Action<Store> change)
-    {
-        app.Data.Gate.Wait();
-        try { change(app.Data); } finally { app.Data.Gate.Release(); }
     }
 
     // An online task of the merchant, as the server keeps it once published, paid and audited.
@@ -42,17 +30,8 @@ public class TaskJobsTests2(AppFixture app)
             TotalFee = commission * 2, Level = "普通会员", Thumb = "/upload/tasks/follow.jpg", Count = 2, Residue = 2, Status = "展示中",
             Paymode = "微信支付", PublishTime = DateTime.Now, PayTime = DateTime.Now, OverTime = DateTime.Now.AddDays(3),
         };
-        Locked(db => db.Tasks.Add(t));
+        app.Locked(db => db.Tasks.Add(t));
         return t;
-    }
-
-    static void Photos(bool withPhoto)
-    {
-        var dir = Directory.CreateTempSubdirectory("ralveRen-photos-").FullName;
-        if (withPhoto)
-            File.WriteAllBytes(Path.Combine(dir, "proof.png"), Convert.FromBase64String(
-                "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
-        Environment.SetEnvironmentVariable("RALVEREN_PHOTOS", dir);
     }
 
     // A14: a cancelled pick adds nothing, two photos go before the add tile; reopened, the pending complaint is
@@ -74,10 +53,10 @@ public class TaskJobsTests2(AppFixture app)
             app.Screen.WaitFor("button: 提交任务");
             app.Tap("toolbar: 申诉");
             app.Screen.WaitFor("申诉内容");
-            Photos(false);
+            app.Photos(false);
             app.Tap("addnew.png");
             Assert.DoesNotContain("upload/complaints/", app.Screen.WaitFor("addnew.png"));
-            Photos(true);
+            app.Photos(true);
             app.Tap("addnew.png");
             app.Screen.WaitFor("upload/complaints/");
             app.Tap("addnew.png");
@@ -113,9 +92,7 @@ public class TaskJobsTests2(AppFixture app)
         using var http = new HttpClient { BaseAddress = new Uri(app.Server.Urls.First()) };
         User Earner(string name, decimal commission)
         {
-            var mobile = "137" + Random.Shared.Next(10000000, 99999999);
-            var u = new User { Id = Guid.NewGuid(), Mobile = mobile, UserName = mobile, RealName = name + mobile[^4..], Password = "123456", Level = "普通会员", Role = "Normal" };
-            Locked(db => db.Users.Add(u));
+            var u = app.NewUser(name);
             var task = OwnTask(commission);
             http.PostAsync($"api/SuperTasks/Take/{task.Id}/{u.Id}", null).Result.EnsureSuccessStatusCode();
             var id = app.Data.Schedules.Single(s => s.UserId == u.Id).Id;
