@@ -25,6 +25,7 @@ namespace ralveRen
             Routing.RegisterRoute("talk", typeof(TalkPage));
             Routing.RegisterRoute("mall", typeof(SalesPage));
             Routing.RegisterRoute("history", typeof(HistoryPage));
+            Routing.RegisterRoute("attention", typeof(Views.Account.AttentionPage));
             // The subscriber is this shell and the sender type is Object, so any publisher using
             // the key "Hi" with a string shows that string as an alert.
             MessagingCenter.Subscribe<Object, string>(this, "Hi", async (sender, args) =>

@@ -7,7 +7,9 @@ public static class MallEndpoints
     public static void Map(RouteGroupBuilder api, Store db)
     {
         // ---- Products, stores, comments ----
-        IEnumerable<Product> OnSale() => db.Products.Where(p => p.IsSaling).OrderByDescending(p => p.IsStick).ThenByDescending(p => p.Sales ?? 0);
+        // The list pages put Thumb after their image host, so a list gives each product's first image path.
+        IEnumerable<Product> OnSale() => db.Products.Where(p => p.IsSaling).OrderByDescending(p => p.IsStick).ThenByDescending(p => p.Sales ?? 0)
+            .Select(p => p.Listed());
 
         api.MapGet("/Products/getOnline", () => OnSale().ToList());
         api.MapGet("/Products/getByStore/{storeId:guid}", (Guid storeId) => OnSale().Where(p => p.StoreId == storeId).ToList());
@@ -106,6 +108,16 @@ public static class MallEndpoints
         });
         api.MapDelete("/Favorites/{id:guid}", (Guid id) => db.Favorites.RemoveAll(f => f.Id == id) > 0 ? Results.Ok() : Results.NotFound());
 
+        api.MapPost("/Attentions", (Attention a) =>
+        {
+            if (db.User(a.UserId) == null) return Results.BadRequest();
+            var same = db.Attentions.FirstOrDefault(x => x.UserId == a.UserId && x.HostId == a.HostId);
+            if (same != null) return Results.Ok(same);
+            if (a.Id == Guid.Empty || db.Attentions.Any(x => x.Id == a.Id)) a.Id = Guid.NewGuid();
+            if (a.FocusTime == default) a.FocusTime = DateTime.Now;
+            db.Attentions.Add(a);
+            return Results.Created($"/api/Attentions/{a.Id}", a);
+        });
         List<Attention> AttentionsOf(Guid uid) => db.Attentions.Where(a => a.UserId == uid).OrderByDescending(a => a.FocusTime).ToList();
         api.MapGet("/Attentions/getByUser/{uid:guid}", (Guid uid) => AttentionsOf(uid));
         api.MapGet("/Attentions/Dettention/{id:guid}", (Guid id) =>

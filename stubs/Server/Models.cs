@@ -228,6 +228,14 @@ public class Product
     public bool IsStick { get; set; }
     public string State { get; set; }
     public List<Specs> Specses { get; set; } = new();
+
+    /// <summary>A copy for the product lists, whose Thumb is the first image path.</summary>
+    public Product Listed()
+    {
+        var p = (Product)MemberwiseClone();
+        p.Thumb = System.Text.Json.JsonSerializer.Deserialize<List<string>>(Thumb ?? "[]").FirstOrDefault();
+        return p;
+    }
 }
 
 public class Shoping

@@ -25,8 +25,10 @@ public static class TaskEndpoints
             || (t.Status is "展示中" or "已暂停" && (t.OverTime <= DateTime.Now || t.Residue == 0)))));
         api.MapGet("/SuperTasks/getByHost/{uid:guid}", (Guid uid) => Newest(db.Tasks.Where(t => t.HostId == uid)));
         api.MapGet("/SuperTasks/getByStatus/{status}", (string status) => Newest(db.Tasks.Where(t => t.Status == System.Net.WebUtility.HtmlDecode(status))));
+        // The search box reads only id, caption and thumb, and its client can't read a task's steps.
         api.MapGet("/SuperTasks/getSearchData/{kw}", (string kw) => Newest(db.Tasks.Where(Takeable).Where(t =>
-            new[] { t.Caption, t.Category, t.Describe }.Any(f => f != null && f.Contains(kw.Trim(), StringComparison.OrdinalIgnoreCase)))));
+            new[] { t.Caption, t.Category, t.Describe }.Any(f => f != null && f.Contains(kw.Trim(), StringComparison.OrdinalIgnoreCase))))
+            .Select(t => new { t.Id, t.Caption, t.Thumb }));
         api.MapGet("/SuperTasks/{id:guid}", (Guid id) => Find(id) is { } t ? Results.Ok(t) : Results.NotFound());
 
         api.MapPost("/SuperTasks", (SuperTask t) =>

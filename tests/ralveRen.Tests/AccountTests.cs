@@ -71,7 +71,7 @@ public class AccountTests(AppFixture app)
         app.Logout();
     }
 
-    // A4: the code is sent, differing passwords are refused, then the new password logs in.
+    // A4: an empty form and differing passwords are refused, the code is sent, then the new password logs in.
     [Fact]
     public void ResetPassword()
     {
@@ -80,6 +80,8 @@ public class AccountTests(AppFixture app)
         app.Do("tab 5");
         app.Tap("登录 / 注册");
         app.Tap("忘记密码");
+        Assert.Contains("请先填写手机号码。", app.Tap("button: 重置密码"));
+        app.Do("answer 确定");
         app.Type("登录手机号", user.Mobile);
         Assert.Contains("短信验证码成功", app.Tap("点击发送"));
         app.Do("answer 确定");

@@ -32,18 +32,26 @@ public class MallTests(AppFixture app)
         return app.Screen.WaitFor("立即购买");
     }
 
-    // A18: mall, product page, its store page; the store's call record, comment (too short first) and map navigation.
+    // A18: mall (each product with its first image), product page and its comment (empty first), its store page;
+    // the store's call record, comment (too short first) and map navigation.
     [Fact]
     public void MallProductAndStore()
     {
         var u = app.NewUser("顾客");
         Login(u);
+        app.Tap("进入商城");
+        Assert.Contains("image: https://shop.example/upload/products/sanqi1.jpg\n", app.Screen.WaitFor("文山三七粉 250g"));
         var product = OpenProduct("文山三七粉 250g");
         Assert.Contains("文山三七特产店", product);
         Assert.Contains("三七粉很细，包装也好。", product);
+        Assert.Contains("请输入评论内容！", app.Tap("button: 发表"));
+        Answer();
+        app.Type("说说您的看法", "粉质细腻");
+        Assert.Contains("评论成功！", app.Tap("button: 发表"));
+        Answer();
         var store = app.Tap("文山三七特产店");
         Assert.Contains("文山本地三七种植户直营。", store);
-        Assert.Contains("三七花茶 100g", store);
+        Assert.Contains("image: https://shop.example/upload/products/flower1.jpg\n  label: 三七花茶 100g", store);
 
         app.Tap("lightphone.png");
         Assert.Contains(app.Locked(d => d.Records.ToList()), r => r.UserId == u.Id && r.Mode == "通话记录" && r.SourceId == SanqiStore);
@@ -266,33 +274,26 @@ public class MallTests(AppFixture app)
         Assert.DoesNotContain(app.Locked(d => d.ApplyFors.ToList()), a => a.UserId == u.Id);
     }
 
-    // A20 my orders: a shipped order (the merchant's side, not in the app, is stood in by the data) is confirmed
-    // from 待收货, then commented on from 已完成.
+    // A20 my orders: the seeded user's shipped order (the store ships in its back office, not in this app) is confirmed
+    // from 待收货, then the seeded finished order is commented on from 已完成 (empty first).
     [Fact]
     public void ConfirmReceiptAndComment()
     {
-        var u = app.NewUser("顾客");
-        var id = Guid.NewGuid();
-        app.Locked(d => d.Orders.Add(new Order
-        {
-            Id = id, UserId = u.Id, Code = DateTime.Now.Ticks.ToString(), NickName = u.RealName, Status = "待收货", Store = "文山三七特产店", StoreId = SanqiStore,
-            TotalFee = 36, Paymode = "余额支付", OrderTime = DateTime.Now.AddDays(-2), PayTime = DateTime.Now.AddDays(-2), Address = "{}", Discount = "暂无优惠",
-            Items = { new OrderItem { Id = Guid.NewGuid(), ProductId = Guid.Parse("0d000000-0000-4000-8000-000000000002"), Caption = "三七花茶 100g", DisPrice = 36, MarketPrice = 48, Count = 1, OrderId = id } },
-        }));
-        Login(u);
+        var (shipped, finished) = (Guid.Parse("7a000000-0000-4000-8000-000000000001"), Guid.Parse("7a000000-0000-4000-8000-000000000002"));
+        app.LoginAs("13900000003", "123456");
         app.Do("tab 5");
         Assert.Contains("三七花茶 100g", app.Tap("待收货"));
         app.Tap("button: 确认收货");
-        Assert.Equal("已完成", app.Locked(d => d.Orders.Single(o => o.Id == id).Status));
+        Assert.Equal("已完成", app.Locked(d => d.Orders.Single(o => o.Id == shipped).Status));
 
-        app.Do("back");
-        app.Tap("待收货");
         Assert.Contains("订单状态:已完成", app.Tap("已完成"));
         app.Tap("button: 我要评价");
-        app.Type("请输入评论内容", "花茶很香");
+        Assert.Contains("请输入评论内容！", app.Tap("发表评论"));
+        Answer();
+        app.Type("请输入评论内容", "咖啡豆很新鲜");
         Assert.Contains("评论成功！", app.Tap("发表评论"));
         Answer();
-        Assert.Contains(app.Locked(d => d.Comments.ToList()), c => c.HostId == id && c.Content == "花茶很香");
+        Assert.Contains(app.Locked(d => d.Comments.ToList()), c => c.HostId == finished && c.Content == "咖啡豆很新鲜");
     }
 
     // A23: the favourites list opens a product and removes a favourite.
@@ -314,21 +315,48 @@ public class MallTests(AppFixture app)
         Assert.Equal(first == "丘北干辣椒 500g" ? "文山三七粉 250g" : "丘北干辣椒 500g", app.Locked(d => d.Favorites.Single(f => f.UserId == u.Id).Title));
     }
 
-    // A25: the reward page (invitee count, the QR code path) and the invite page (referrer, invitees).
+    // Follows: the ♥ of two store pages follows each store; 首页 → 我的关注 lists both, opens a store, and swipe 删除 removes one.
+    [Fact]
+    public void FollowStoresAndListThem()
+    {
+        var u = app.NewUser("顾客");
+        Login(u);
+        foreach (var (product, store) in new[] { ("文山三七粉 250g", "文山三七特产店"), ("丘北干辣椒 500g", "城南生鲜超市") })
+        {
+            OpenProduct(product);
+            app.Tap(store);
+            Assert.Contains("已添加至我的关注！", app.Tap("ic_action_favorite.png"));
+            Answer();
+        }
+        app.Home();
+        app.Tap("我的关注");
+        Assert.Contains("文山三七特产店", app.Screen.WaitFor("城南生鲜超市"));
+        Assert.Contains("云南省文山州文山市城南路6号", app.Tap("城南生鲜超市"));
+        app.Do("back");
+        Assert.DoesNotContain("城南生鲜超市", app.Tap("swipe: 删除"));
+        Assert.Equal(SanqiStore, app.Locked(d => d.Attentions.Single(a => a.UserId == u.Id).HostId));
+    }
+
+    // A25: the reward page (invitee count, the QR code path) and the invite page (referrer, invitees: the box of the one
+    // who has logged in, so has a push registration id, is checked).
     [Fact]
     public void InviteAndReward()
     {
         var u = app.NewUser("顾客", refCode: "SHOP01");
         var invitee = app.NewUser("顾客", refCode: u.InvCode);
+        var loggedIn = app.NewUser("顾客", refCode: u.InvCode);
+        Login(loggedIn);
         Login(u);
         app.Do("tab 5");
         app.Tap("邀请好友");
         Assert.Contains($"/upload/qrcodes/{u.Id}.png", app.Screen.WaitFor("/upload/qrcodes/"));
-        Assert.Contains("1人", app.Screen.WaitFor("1人"));
+        Assert.Contains("2人", app.Screen.WaitFor("2人"));
         app.Tap("邀请好友明细");
         Assert.Contains("李商户", app.Screen.WaitFor("李商户"));
         Assert.Contains("13700000002", app.Screen.Render());
-        Assert.Contains(invitee.UserName, app.Screen.WaitFor(invitee.UserName));
+        var page = app.Screen.WaitFor(invitee.UserName);
+        Assert.Matches($@"label: {loggedIn.UserName}\n  label: [^\n]*\n  \[\d+\] checkbox: \[x\]", page);
+        Assert.Matches($@"label: {invitee.UserName}\n  label: [^\n]*\n  \[\d+\] checkbox: \[ \]", page);
     }
 
     // A17: the other user (customer service) writes first; the conversation list shows it, the chat shows the history,

@@ -85,12 +85,16 @@ public class TaskTests(AppFixture app)
         app.Screen.WaitFor("任务佣金");
     }
 
-    // A1: the search box finds an online task by keyword (TaskSearchHandler's own client) and opens it.
+    // A1: the search box finds an online task by keyword (TaskSearchHandler's own client) and opens it; the task carries
+    // a step with a sample photo, as step tasks do.
     [Fact]
     public void SearchFindsTaskAndOpensIt()
     {
         var t = Task();
-        app.Home();
+        var stepId = Guid.NewGuid();
+        app.Locked(d => t.Steps.Add(new Step { Id = stepId, SearNo = 1, Name = "截图", Describe = "截图首页",
+            Albums = { new Photo { Id = Guid.NewGuid(), HostId = stepId, Link = "/upload/tasks/follow.jpg" } } }));
+        app.LoginAs(Normal, Pwd);
         var screen = app.Type("请输入关键词", t.Caption[^4..]);
         Assert.Contains("result:", screen);
         try

@@ -6,7 +6,7 @@ namespace ralveRen.Utility
 {
     /// <summary>
     /// object→bool: true when the value is not null (e.g. show the address block once an address
-    /// is loaded). One-way only.
+    /// is loaded). Back: leaves the source alone.
     /// </summary>
     public class NullConverter : IValueConverter
     {
@@ -17,7 +17,7 @@ namespace ralveRen.Utility
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            throw new NotSupportedException();
+            return Binding.DoNothing;
         }
     }
 }

@@ -33,12 +33,12 @@ namespace ralveRen.ViewModels
             IsBusy = true;
             try
             {
-                if (string.IsNullOrEmpty(mobile.Trim()))
+                if (string.IsNullOrEmpty(mobile?.Trim()))
                 {
                     MessagingCenter.Send<object, string>(new object(), "Hi", "请先填写手机号码。");
                     return;
                 }
-                if (RePassword.Trim() != Password.Trim())
+                if (RePassword?.Trim() != Password?.Trim())
                 {
                     MessagingCenter.Send<object, string>(new object(), "Hi", "两次输入密码不一致，请重新输入。");
                     return;

@@ -70,8 +70,7 @@ namespace ralveRen.ViewModels
 
         /// <summary>
         /// Posts the bound Comment for this product. A signed-in user with more than one character
-        /// of content is required; a null Content throws and the empty catch swallows it, so no
-        /// message is shown.
+        /// of content is required.
         /// </summary>
         void ExecutePublishCommand()
         {
@@ -84,7 +83,7 @@ namespace ralveRen.ViewModels
             {
                 if (Application.Current.Properties.ContainsKey("userId"))
                 {
-                    if (Comment != null && Comment.Content.Length>1)
+                    if (Comment != null && Comment.Content?.Length>1)
                     {
 
                         RestRequest request = new RestRequest("api/Comments", Method.POST);

@@ -24,6 +24,7 @@ namespace ralveRen.ViewModels
             set { SetProperty(ref comments, value); }
         }
         public Command ViewComand { get; set; }
+        public Command AttentionCommand { get; set; }
         public StoreViewModel(Guid storeId)
         {
             Title = "店铺主页";
@@ -34,6 +35,7 @@ namespace ralveRen.ViewModels
             // throw inside their own catch blocks.
             LoadStore(storeId);
             ViewComand = new Command(async (arg) => await ExecuteNavCommand(arg.ToString()));
+            AttentionCommand = new Command(() => { ExecuteAttentionCommand(); });
             // Each loader gives up at once while IsBusy is set, and each clears it in finally
             // before the next one starts.
             ExecuteLoadAlbums();
@@ -98,6 +100,52 @@ namespace ralveRen.ViewModels
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        /// <summary>
+        /// Follows this shop with the same sign-in check and 201/200 success rule as a favourite.
+        /// </summary>
+        void ExecuteAttentionCommand()
+        {
+            if (IsBusy) return;
+            IsBusy = true;
+            try
+            {
+                if (Application.Current.Properties.ContainsKey("userId"))
+                {
+                    var attention = new Attention();
+                    attention.Id = Guid.NewGuid();
+                    attention.HostId = Store.Id;
+                    attention.UserId = Guid.Parse(Application.Current.Properties["userId"].ToString());
+                    attention.Category = "店铺";
+                    attention.Caption = Store.Name;
+                    attention.Thumb = Store.Thumb;
+                    attention.FocusTime = DateTime.Now;
+
+                    var request = new RestSharp.RestRequest("api/Attentions", RestSharp.Method.POST);
+                    request.AddJsonBody(JsonSerializer.Serialize(attention));
+                    var response = restClient.Execute(request);
+                    if (response.StatusCode == System.Net.HttpStatusCode.Created || response.StatusCode == System.Net.HttpStatusCode.OK)
+                    {
+                        MessagingCenter.Send<object, string>(new object(), "Hi", "已添加至我的关注！");
+                    }
+                    else
+                    {
+                        MessagingCenter.Send<object, string>(new object(), "Hi", "关注失败！");
+                    }
+                }
+                else
+                {
+                    Application.Current.MainPage.Navigation.PushAsync(new Views.Account.Login());
+                }
+            }
+            catch (Exception)
+            {
             }
             finally
             {
