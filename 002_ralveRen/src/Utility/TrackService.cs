@@ -72,12 +72,12 @@ namespace ralveRen.Utility
         public static bool UploadPoint(int tid, int trid, Location location)
         {
 	        // Milliseconds since the Unix epoch in UTC, e.g. 1.7e12 for a recent time.
-	        var ts = DateTime.UtcNow - TimeZoneInfo.ConvertTimeToUtc(new DateTime(1970, 1, 1));
+	        var ts = DateTime.UtcNow - TimeZoneInfo.ConvertTimeToUtc(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc));
 	        // The point list is built by hand as a JSON array with longitude before latitude and a
 	        // fixed speed of 30; ToString uses the current culture, so a comma decimal separator
 	        // would corrupt it.
 	        var points = "[{\"location\":\"" + location.Longitude.ToString() + "," + location.Latitude.ToString() +
-	                     "\",\"locatetime\":" + ts.TotalMilliseconds.ToString() +
+	                     "\",\"locatetime\":" + ((long)ts.TotalMilliseconds).ToString() +
 	                     ",\"speed\":30,\"accuracy\":" + location.Accuracy.ToString() + "}]";
 
 			var request = new RestRequest("track/point/upload", Method.POST);
