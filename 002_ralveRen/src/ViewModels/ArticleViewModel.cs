@@ -75,11 +75,12 @@ namespace ralveRen.ViewModels
                 RestRequest request = new RestRequest("api/Albums/getByHost/" + Article.Id.ToString(), Method.GET);
                 IRestResponse response = restClient.Execute(request);
 
-                // An empty body keeps the collection cleared above; Albums is reassigned without
-                // PropertyChanged, as is AlbumVisual.
+                // An empty body keeps the collection cleared above; AlbumVisual is set without
+                // PropertyChanged.
                 if (!String.IsNullOrEmpty(response.Content))
                 {
-                    Albums = JsonSerializer.Deserialize<ObservableCollection<Album>>(response.Content, options);
+                    foreach (Album album in JsonSerializer.Deserialize<ObservableCollection<Album>>(response.Content, options))
+                        Albums.Add(album);
                 }
 
                 AlbumVisual = Albums.Count > 0;
