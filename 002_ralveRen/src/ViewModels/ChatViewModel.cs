@@ -104,9 +104,9 @@ namespace ralveRen.ViewModels
                         try
                         {
                             var received = JsonSerializer.Deserialize<Message>(messageJson);
-                            // Runs on a pool thread, not the UI thread, while the collection may
-                            // be bound to a view.
-                            Messages.Add(received);
+                            // Added on the UI thread, since the collection may be bound to a
+                            // view.
+                            Device.BeginInvokeOnMainThread(() => Messages.Add(received));
                         }
                         catch (Exception exp) {
                             Console.WriteLine($"Invalide message format. " + exp.Message);
