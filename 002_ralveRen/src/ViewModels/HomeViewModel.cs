@@ -71,13 +71,18 @@ namespace ralveRen.ViewModels
         }
         private void LoadMenus()
         {
-            var seat = "首页菜单";
-            var request = new RestRequest($"api/Menus/getBySeat/{seat}");
-            var response = restClient.Execute(request);
-            if (response.StatusCode == HttpStatusCode.OK)
+            try
             {
-                Menus = JsonSerializer.Deserialize<ObservableCollection<Menu>>(response.Content, options);
+                var seat = "首页菜单";
+                var request = new RestRequest($"api/Menus/getBySeat/{seat}");
+                var response = restClient.Execute(request);
+                if (response.StatusCode == HttpStatusCode.OK)
+                {
+                    var loaded = JsonSerializer.Deserialize<ObservableCollection<Menu>>(response.Content, options);
+                    Device.BeginInvokeOnMainThread(() => Menus = loaded);
+                }
             }
+            catch (Exception) { }
         }
         // 通用公用获取公告方法
         private void GetNotice()
