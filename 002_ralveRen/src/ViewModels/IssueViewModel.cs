@@ -36,9 +36,11 @@ namespace ralveRen.ViewModels
             {
                 LoadUser();
             }
-            // This prompt is sent whether or not a user is signed in, because it sits outside the
-            // check above.
-            MessagingCenter.Send(this, "Tip", $"您还未登录，是否现在前往登录！");
+            else
+            {
+                // This prompt is sent only when no user is signed in.
+                MessagingCenter.Send(this, "Tip", $"您还未登录，是否现在前往登录！");
+            }
         }
         private void LoadMenus()
         {
