@@ -31,7 +31,7 @@ namespace ralveRen.ViewModels
         /// Tab labels; each must match a case in FilterData, and "全部" shows everything.
         /// </summary>
         public List<string> Status { get; set; }
-        public ObservableCollection<Order> AllOrders { get; set; }
+        public ObservableCollection<Order> AllOrders { get; set; } = new ObservableCollection<Order>();
         /// <summary>
         /// The status passed in picks the first tab; the query runs at once and applies it, so the
         /// server call blocks construction.
