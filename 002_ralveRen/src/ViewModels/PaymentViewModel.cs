@@ -135,9 +135,9 @@ namespace ralveRen.ViewModels
             try
             {
                 string userId = Application.Current.Properties["userId"].ToString();
-                // Throws when invCode is not stored, even for task payments; the catch shows the
+                // Throws when invCode is not stored for a top-up; the catch shows the
                 // error message.
-                string invCode = Application.Current.Properties["invCode"].ToString();
+                string invCode = Category == "Task" ? null : Application.Current.Properties["invCode"].ToString();
                 string des = Category == "Task" ? "任务发布金" : invCode + "会员充值";
                 decimal totalFee = Fee;
                 if (Category == "Task")
