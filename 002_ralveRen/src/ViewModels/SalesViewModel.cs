@@ -20,7 +20,7 @@ namespace ralveRen.ViewModels
             Menus = new ObservableCollection<Menu>();
             LoadProducts();
             LoadAdverts();
-            LoadAdverts();
+            LoadMenus();
         }
 
         private void LoadProducts ()
