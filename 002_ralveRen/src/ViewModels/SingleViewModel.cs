@@ -66,9 +66,9 @@ namespace ralveRen.ViewModels
             IsBusy = true;
             try
             {
-                // albumTemp refers to the same collection, not a copy. The placeholder removed
-                // below is therefore not restored when the save fails.
-                var albumTemp = Albums;
+                // albumTemp is a copy of the collection, so the placeholder removed
+                // below is restored when the save fails.
+                var albumTemp = new ObservableCollection<Photo>(Albums);
                 // Drops the Code 99 placeholder before saving so it is never sent to the server.
                 // Indexing an empty Albums throws here, and the catch ends the save silently.
                 if (Albums[Albums.Count -1].Code == 99)
