@@ -19,6 +19,7 @@ namespace ralveRen.ViewModels
     public class UserViewModel : BaseViewModel
     {
         private bool isLogin;
+        private int loadingInfoes;
         public Statistic statistic;
         public ObservableCollection<Menu> menus;
         public ObservableCollection<Menu> ordermenus;
@@ -155,7 +156,7 @@ namespace ralveRen.ViewModels
 
         private void LoadInfoes()
         {
-            if (IsBusy)
+            if (Interlocked.CompareExchange(ref loadingInfoes, 1, 0) != 0)
                 return;
 
             IsBusy = true;
@@ -184,6 +185,7 @@ namespace ralveRen.ViewModels
             finally
             {
                 IsBusy = false;
+                Interlocked.Exchange(ref loadingInfoes, 0);
 
             }
             #endregion
