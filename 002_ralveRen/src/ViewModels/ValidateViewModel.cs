@@ -74,7 +74,7 @@ namespace ralveRen.ViewModels
         /// </summary>
         private void ExecuteAuth()
         {
-            if (!string.IsNullOrEmpty(User.RealName))
+            if (User != null && !string.IsNullOrEmpty(User.RealName))
             {
                 User.State = "待审核";
 
