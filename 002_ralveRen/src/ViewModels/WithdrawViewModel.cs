@@ -21,9 +21,9 @@ namespace ralveRen.ViewModels
             set
             {
                 // Both bounds are inclusive. With Lines 100 and Balance 500, amounts of 100 and
-                // 500 enable the button, while 99.99 and 500.01 disable it. Rule must already be
-                // loaded before Amount is set.
-                if (value >= Rule.Lines && value <= Balance)
+                // 500 enable the button, while 99.99 and 500.01 disable it. The button stays
+                // disabled while Rule is not loaded.
+                if (Rule != null && value >= Rule.Lines && value <= Balance)
                 {
                     IsEnable = true;
                 }
@@ -118,10 +118,11 @@ namespace ralveRen.ViewModels
             // follows.
             TypeAllCommand = new Command(() =>
             {
-                this.ApplyFor.Amount = Balance;
+                if (this.ApplyFor != null)
+                    this.ApplyFor.Amount = Balance;
                 Amount = Balance;
 
-                if (Amount >= Rule.Lines && Amount <= Balance)
+                if (Rule != null && Amount >= Rule.Lines && Amount <= Balance)
                 {
                     IsEnable = true;
                 }
