@@ -20,8 +20,8 @@ namespace ralveRen.Views.Account
             this.BindingContext = this.viewModel = new ForgotPasswordViewModel();
             
             // The subscription has no matching Unsubscribe here, so each page instance stays
-            // subscribed to "Navb" after being popped; a later message from any
-            // ForgotPasswordViewModel reaches every such page.
+            // subscribed to "Navb" after being popped; only messages sent by this page's own
+            // view model reach it.
             MessagingCenter.Subscribe<ForgotPasswordViewModel, string>(
                 this,
                 "Navb", 
@@ -31,7 +31,8 @@ namespace ralveRen.Views.Account
                         // Pop only after the alert is dismissed, so the outcome message shows on
                         // this page before returning.
                         await this.Navigation.PopAsync();
-                    });
+                    },
+                this.viewModel);
 
         }
 
