@@ -31,7 +31,7 @@ namespace ralveRen.Views.Account
                 var result = await DisplayAlert("支付结果", arg, "支付成功","支付遇到问题");
                 if(result)
                     await Navigation.PopToRootAsync();
-            });
+            }, viewModel);
         }
 
 
