@@ -25,7 +25,7 @@ namespace ralveRen.Views.Admin
             {
                 await DisplayAlert("操作提示", arg, "确定");
                 await Navigation.PopAsync();
-            });
+            }, viewModel);
         }
     }
 }
