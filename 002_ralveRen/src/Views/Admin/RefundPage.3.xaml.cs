@@ -96,9 +96,10 @@ namespace ralveRen.Views.Admin
             if (Option.Contains(res))
             {
                 int index = Option.IndexOf(res);
-                // Indexes 0 and 1 both send state "1" with the chosen option text as the remark;
-                // only index 2 asks for a refusal remark and sends state "2".
-                if (index != 2)
+                // Index 0 leaves the request pending and sends nothing; index 1 sends state "1" with
+                // the chosen option text as the remark; only index 2 asks for a refusal remark and
+                // sends state "2".
+                if (index == 1)
                 {
                     bool answer = await DisplayAlert("Question", "Are you sure?", "Yes", "No");
                     if (answer)
@@ -107,7 +108,7 @@ namespace ralveRen.Views.Admin
                         _httpRequest.UpdateRefund(new Refund { Paystatus = "2", State = "1", Remarks = res, OuterTradeCode = result.Outstadecode });
                     }
                 }
-                else
+                else if (index == 2)
                 {
                     res = null;
                     res = await DisplayActionSheet("Please Choose Remarks", "Cancel", null, Employee.WndToList(false));
