@@ -19,8 +19,13 @@ namespace ralveRen.Views.Admin
 
             // The view model is kept in a field as well as the binding context.
             BindingContext = viewModel = new RefundViewModel(tid);
+        }
 
-            // Subscribed with no matching unsubscribe in this class; the view model's "Navb"
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // Subscribed while this page is shown and dropped when it disappears; the view model's "Navb"
             // message shows its text as a notice, then leaves this page.
             MessagingCenter.Subscribe<RefundViewModel, string>(this, "Navb", async (sender, arg) =>
             {
@@ -28,6 +33,13 @@ namespace ralveRen.Views.Admin
 
                 await Navigation.PopAsync();
             });
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+
+            MessagingCenter.Unsubscribe<RefundViewModel, string>(this, "Navb");
         }
 
         /// <summary>
