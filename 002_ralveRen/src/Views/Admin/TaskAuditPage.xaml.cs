@@ -19,12 +19,12 @@ namespace ralveRen.Views.Admin
             InitializeComponent();
             BindingContext = viewModel = new TaskAuditViewModel(superTask);
             // On an "Ad" message from this page's view model, show the result and go back. The
-            // null source filter accepts any TaskAuditViewModel sender.
+            // source filter accepts only this page's own view model as sender.
             MessagingCenter.Subscribe<TaskAuditViewModel, string>(this, "Ad", async (sender, arg) =>
             {
                 await DisplayAlert("操作提示", arg, "确定");
                 await Navigation.PopAsync();//返回上一个页面
-            }, null);
+            }, viewModel);
         }
         //当查看step时被选中了
         private void Steps_SelectionChanged(object sender, SelectionChangedEventArgs e)
