@@ -45,10 +45,9 @@ namespace ralveRen.Views.Helper
                         memStream.Seek(0, SeekOrigin.Begin);
                         memStream.Position = 0;
                         var random = new Random();
-                        // The extension is taken from the last dot in the whole link, so
-                        // "/img/a.png" gives ".png"; a link with no dot throws here and is
-                        // reported by the catch below.
-                        var endFlag = Link.Substring(Link.LastIndexOf("."));
+                        // The extension is taken from the path part of the link, so
+                        // "/img/a.png" gives ".png"; a path with no extension gives an empty one.
+                        var endFlag = Path.GetExtension(new Uri(Link).AbsolutePath);
                         // Name is month-day-time plus a number from 0 to 98, so two saves in the
                         // same second can still collide.
                         var name = DateTime.Now.ToString("MMddHHmmss") + random.Next(99).ToString() + endFlag;
