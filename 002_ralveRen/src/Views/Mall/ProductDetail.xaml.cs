@@ -34,7 +34,7 @@ namespace ralveRen.Views.Mall
                 Index = 0;
                 // Starts the picture rotation every five seconds, beginning from the first
                 // picture.
-                Device.StartTimer(TimeSpan.FromSeconds(5), ChangeItemFuc);
+                StartRotation();
             }
         }
         public ProductDetail(Guid id)
@@ -45,7 +45,7 @@ namespace ralveRen.Views.Mall
             int itemHei = viewModel.Comments.Count * 128;
             ComList.HeightRequest = itemHei > 128 ? itemHei : 128;
             Index = 0;
-            Device.StartTimer(TimeSpan.FromSeconds(5), ChangeItemFuc);
+            StartRotation();
             MessagingCenter.Subscribe<ProductDetailViewModel, string>(this, "Hi", async (sender, arg) =>
             {
                 await DisplayAlert("操作提示", arg, "确定");
@@ -71,6 +71,29 @@ namespace ralveRen.Views.Mall
                     ComContent.Text = string.Empty;
                 }
             });
+        }
+
+        private int timerGeneration;
+
+        private void StartRotation()
+        {
+            int generation = ++timerGeneration;
+            Device.StartTimer(TimeSpan.FromSeconds(5), () => generation == timerGeneration && ChangeItemFuc());
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            if (viewModel != null)
+            {
+                StartRotation();
+            }
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            timerGeneration++;
         }
 
         private bool ChangeItemFuc()
