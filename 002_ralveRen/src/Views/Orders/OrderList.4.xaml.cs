@@ -47,10 +47,10 @@ namespace ralveRen.Views.Orders
                 var statusConverter = (IValueConverter)LookupResource("StaConvert");
                 // The click handlers come from the owning page, so the page must exist before any
                 // row is created.
-                actions.Children.Add(CreateActionButton("去支付", statusConverter, root.Rebuy_Click));
+                actions.Children.Add(CreateActionButton("去支付", statusConverter, root.PayAgain_Click));
                 actions.Children.Add(CreateActionButton("确认收货", statusConverter, root.Confirm_Click));
                 actions.Children.Add(CreateActionButton("我要评价", statusConverter, root.Comment_Click));
-                actions.Children.Add(CreateActionButton("再次购买", statusConverter, root.PayAgain_Click));
+                actions.Children.Add(CreateActionButton("再次购买", statusConverter, root.Rebuy_Click));
                 orderGrid.Children.Add(actions);
 
                 var details = new CollectionView { EmptyView = "没有明细" };
