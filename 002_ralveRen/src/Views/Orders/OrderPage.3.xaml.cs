@@ -22,7 +22,7 @@ namespace ralveRen.Views.Orders
 				grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
 				grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
 				grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(80d) });
-				grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+				grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
 
 				var thumb = new Image { Aspect = Aspect.AspectFill };
 				// Thumb is treated as a path and appended to the host; an empty Thumb still
