@@ -44,6 +44,8 @@ namespace ralveRen.Views.Tasks
                             return;
                         }
 
+                        try
+                        {
                         var stream = mediaFile.GetStream();
                         if (stream != null)
                         {
@@ -102,7 +104,15 @@ namespace ralveRen.Views.Tasks
                                 }
                             }
                         }
-                        (sender as CollectionView).IsEnabled = true;
+                        }
+                        catch (Exception)
+                        {
+                            await DisplayAlert("操作提示", "上传失败", "确定");
+                        }
+                        finally
+                        {
+                            (sender as CollectionView).IsEnabled = true;
+                        }
                     }
                     else
                     {
