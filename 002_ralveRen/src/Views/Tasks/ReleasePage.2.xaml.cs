@@ -53,6 +53,8 @@ namespace ralveRen.Views.Tasks
                         return;
                     }
                     var fileStream = photo.GetStream();
+                    try
+                    {
 
                     if (fileStream != null)
                     {
@@ -120,6 +122,8 @@ namespace ralveRen.Views.Tasks
                             }
                         }
                     }
+                    }
+                    catch (Exception ex) when (ex is HttpRequestException || ex is TaskCanceledException) { }
                     (sender as CollectionView).IsEnabled = true;
                 }
                 else
