@@ -45,9 +45,9 @@ namespace ralveRen.Views
                 // IsLogin is set before loading starts, so the signed-in layout shows at once and
                 // the profile fields fill in when LoadUser finishes.
                 viewModel.IsLogin = true;
-                // LoadUser runs on a pool thread so the page can appear without waiting for it;
-                // any bound property it sets is raised off the UI thread.
-                ThreadPool.QueueUserWorkItem(o =>
+                // LoadUser is posted to the UI thread so the page can appear without waiting for it;
+                // any bound property it sets is raised on the UI thread.
+                Device.BeginInvokeOnMainThread(() =>
                 {
                     viewModel.LoadUser();
                 });
