@@ -1,5 +1,6 @@
 // Stand-in for the AMap SDK's Com.Amap.Api.Maps.MapView (its Map returns 001's AMap, so it lives in 001,
-// android-surface.md section 4). No map engine: the view holds one AMap (never null) and logs where it opens.
+// android-surface.md section 4). No map engine: the view holds one AMap (never null) and logs where it opens and
+// when it is destroyed.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -24,6 +25,11 @@ namespace Com.Amap.Api.Maps
         {
             var camera = options?.Camera;
             Android.Util.Log.Debug("AMap", $"map created at {camera?.Target}, zoom {camera?.Zoom}");
+        }
+
+        public void OnDestroy()
+        {
+            Android.Util.Log.Debug("AMap", "map destroyed");
         }
     }
 }

@@ -48,6 +48,8 @@ namespace ralveRen.Droid
         }
 
         private RelativeLayout layout;
+
+        private MapView ownMapView;
         /// <summary>
         /// Captured when the field initializes, so it holds whatever state MainActivity last saved,
         /// which may be null.
@@ -91,6 +93,7 @@ namespace ralveRen.Droid
                 }
 
                 mapView = new MapView(Context, options);
+                ownMapView = mapView;
 
                 myLocationStyle = new MyLocationStyle();
                 // Refreshes the own-position dot every 2000 ms, matching the location client
@@ -190,6 +193,20 @@ namespace ralveRen.Droid
             layout.Layout(0, 0, r - l, b - t);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ownMapView != null)
+            {
+                ownMapView.OnDestroy();
+                if (mapView == ownMapView)
+                {
+                    mapView = null;
+                }
+                ownMapView = null;
+            }
+            base.Dispose(disposing);
+        }
+
 
     }
 
@@ -278,6 +295,10 @@ namespace ralveRen.Droid
             // On failure the pin is only logged and is never placed on the map.
             if (p0.IsSuccess)
             {
+                if (CustomMapRenderer.mapView == null)
+                {
+                    return;
+                }
                Point point = p0.LatestPoint.Point;
 
                 var latLng = new LatLng(point.Lat, point.Lng);
