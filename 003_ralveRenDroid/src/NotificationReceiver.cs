@@ -34,13 +34,20 @@ namespace ralveRen.Droid
             }
             if ("cn.jpush.android.intent.MESSAGE_RECEIVED".Equals(intent.Action))
             {
-                var bundle = intent.Extras;
-                var extras = bundle.GetString("cn.jpush.android.EXTRA");
-                // Throws if the extras are missing or not JSON, or if the Param or Data keys are
-                // absent.
-                var json = new Org.Json.JSONObject(extras);
-                var Title = json.GetString("Param");
-                var Content = json.GetString("Data");
+                try
+                {
+                    var bundle = intent.Extras;
+                    var extras = bundle.GetString("cn.jpush.android.EXTRA");
+                    // Throws if the extras are missing or not JSON, or if the Param or Data keys are
+                    // absent.
+                    var json = new Org.Json.JSONObject(extras);
+                    var Title = json.GetString("Param");
+                    var Content = json.GetString("Data");
+                }
+                catch (System.Exception ex)
+                {
+                    Log.Debug(nameof(NotificationReceiver), $"NotificationReceiver - OnReceive - MESSAGE_RECEIVED: {ex.Message}");
+                }
             }
             else if ("cn.jpush.android.intent.NOTIFICATION_RECEIVED".Equals(intent.Action))
             {
