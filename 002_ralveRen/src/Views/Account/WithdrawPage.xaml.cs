@@ -18,7 +18,8 @@ namespace ralveRen.Views.Account
             BindingContext = viewModel;
 
             // The handler is registered in the constructor and never unsubscribed here, so it
-            // stays live after OnAppearing runs again or the page is popped.
+            // stays live after OnAppearing runs again or the page is popped; it takes "Tip" from
+            // this page's own view model only.
             MessagingCenter.Subscribe<WithdrawViewModel, string>(this, "Tip", async (sender, arg) =>
             {
                 var answer = await DisplayAlert("系统提示", arg, "立即前往", "暂不设置");
@@ -28,7 +29,7 @@ namespace ralveRen.Views.Account
                     // from the prompt.
                     await Navigation.PushAsync(new Cards(true));
                 }
-            });
+            }, viewModel);
         }
 
 

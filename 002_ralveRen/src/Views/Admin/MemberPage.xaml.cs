@@ -26,7 +26,7 @@ namespace ralveRen.Views.Admin
 			MessagingCenter.Subscribe<MemberViewModel, string>(this, "Ad", async (sender, arg) => {
 				await DisplayAlert("操作提示", arg, "确定");
 				await Navigation.PopAsync();
-			});
+			}, viewModel);
 		}
 
 		private void IcFront_Tapped(object sender, EventArgs e)

@@ -22,15 +22,15 @@ namespace ralveRen.Views.Orders
             // Fixed height of 100 units per order item; an empty list gives a height of zero.
             ItemCtl.HeightRequest = viewModel.Items.Count * 100;
 
-            // The subscription is never removed here, so each page instance keeps receiving
-            // "Payment" messages from any OrderViewModel.
+            // The subscription is never removed here; each page instance receives "Payment"
+            // messages from its own OrderViewModel only.
             MessagingCenter.Subscribe<OrderViewModel, string>(this, "Payment", async (sender, arg) =>
             {
                 if (await DisplayAlert("提示信息", "在线支付状态确认", "已完成支付", "取消"))
                 {
                     await Navigation.PushAsync(new OrderList("待发货"));
                 }
-            });
+            }, viewModel);
         }
 
         protected override void OnAppearing()

@@ -26,7 +26,7 @@ namespace ralveRen.Views.Payment
                 {
                   await  Navigation.PopToRootAsync();
                 }
-            });
+            }, viewModel);
             MessagingCenter.Subscribe<object>(this, "PaySuc",async (sender) =>
              {
                  await Navigation.PopToRootAsync();

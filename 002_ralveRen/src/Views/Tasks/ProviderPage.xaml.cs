@@ -142,7 +142,7 @@ namespace ralveRen.Views.Tasks
             {
                 await DisplayAlert("操作提示", arg, "确定");
                 await Navigation.PopToRootAsync();
-            }, null);
+            }, viewModel);
         }
     }
 }

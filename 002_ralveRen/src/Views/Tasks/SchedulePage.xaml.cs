@@ -69,19 +69,19 @@ namespace ralveRen.Views.Tasks
                 await DisplayAlert("操作提示", arg, "确定");
                 await Navigation.PopAsync();
 
-            });
+            }, viewModel);
 
             MessagingCenter.Subscribe<ScheduleViewModel, string>(this, "Nav", async (sender, arg) =>
             {
                 await DisplayAlert("操作提示", arg, "确定");
                 await Navigation.PushAsync(new TaskListPage("待提交"));
-            });
+            }, viewModel);
 
             MessagingCenter.Subscribe<ScheduleViewModel, string>(this, "Login", async (sender, arg) =>
             {
                 await DisplayAlert("操作提示", arg, "确定");
                 await Navigation.PushAsync(new Views.Account.Login());
-            });
+            }, viewModel);
 
             MessagingCenter.Subscribe<ScheduleViewModel, string>(this, "Drop", async (sender, args) =>
             {
@@ -90,7 +90,7 @@ namespace ralveRen.Views.Tasks
                 {
                     viewModel.GiveUpSchedule();
                 }
-            });
+            }, viewModel);
         }
 
         protected override void OnAppearing()

@@ -140,7 +140,7 @@ namespace ralveRen.Views.Tasks
             {
                 await DisplayAlert("操作提示", arg, "确定");
                 await Navigation.PopAsync();
-            });
+            }, viewModel);
         }
         protected override void OnAppearing()
         {
