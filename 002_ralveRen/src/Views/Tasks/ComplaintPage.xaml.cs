@@ -45,6 +45,8 @@ namespace ralveRen.Views.Tasks
                         // same tile can be tapped again.
                         if (mediaFile == null) { (sender as CollectionView).IsEnabled = true; PhoPicker.SelectedItem = null; return; }
 
+                        try
+                        {
                         var stream = mediaFile.GetStream();
                         if (stream != null)
                         {
@@ -99,7 +101,15 @@ namespace ralveRen.Views.Tasks
                                 }
                             }
                         }
-                        (sender as CollectionView).IsEnabled = true;
+                        }
+                        catch (Exception)
+                        {
+                            await DisplayAlert("操作提示", "上传失败", "确定");
+                        }
+                        finally
+                        {
+                            (sender as CollectionView).IsEnabled = true;
+                        }
                     }
                     else
                     {

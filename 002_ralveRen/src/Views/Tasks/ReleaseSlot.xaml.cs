@@ -51,6 +51,8 @@ namespace ralveRen.Views.Tasks
                         }
 
 
+                        try
+                        {
                         Stream stream = file.GetStream();
 
                         if (stream != null)
@@ -129,7 +131,15 @@ namespace ralveRen.Views.Tasks
                             }
 
                         }
-                        (sender as CollectionView).IsEnabled = true;
+                        }
+                        catch (Exception)
+                        {
+                            await DisplayAlert("操作提示", "上传失败", "确定");
+                        }
+                        finally
+                        {
+                            (sender as CollectionView).IsEnabled = true;
+                        }
                         
                     }
                     else

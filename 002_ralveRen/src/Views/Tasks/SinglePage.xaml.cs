@@ -41,6 +41,8 @@ namespace ralveRen.Views.Tasks
                             PhoPicker.SelectedItem = null;
                             return;
                         }
+                        try
+                        {
                         var st = re.GetStream();
                         if (st != null)
                         {
@@ -97,7 +99,15 @@ namespace ralveRen.Views.Tasks
                                 }
                             }
                         }
-                        (sender as CollectionView).IsEnabled = true;
+                        }
+                        catch (Exception)
+                        {
+                            await DisplayAlert("操作提示", "上传失败", "确定");
+                        }
+                        finally
+                        {
+                            (sender as CollectionView).IsEnabled = true;
+                        }
                     }
                     else if (visal)
                     {

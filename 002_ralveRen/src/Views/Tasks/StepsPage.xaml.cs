@@ -45,6 +45,8 @@ namespace ralveRen.Views.Tasks
                             return;
                         }
 
+                        try
+                        {
                         var stream = mediaFile.GetStream();
 
                         if (stream != null)
@@ -112,7 +114,15 @@ namespace ralveRen.Views.Tasks
                                 }
                             }
                         }
-                        (sender as CollectionView).IsEnabled = true;
+                        }
+                        catch (Exception)
+                        {
+                            await DisplayAlert("操作提示", "上传失败", "确定");
+                        }
+                        finally
+                        {
+                            (sender as CollectionView).IsEnabled = true;
+                        }
                     }
                     else
                     {

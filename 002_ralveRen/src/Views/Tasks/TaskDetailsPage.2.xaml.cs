@@ -45,6 +45,8 @@ namespace ralveRen.Views.Tasks
                         (Photo as SelectableItemsView).SelectedItem = null;
                         return;
                     }
+                    try
+                    {
                     Stream stream = file.GetStream();
                     if (stream != null)
                     {
@@ -92,7 +94,15 @@ namespace ralveRen.Views.Tasks
                             }
                         }
                     }
-                    (sender as CollectionView).IsEnabled = true;
+                    }
+                    catch (Exception)
+                    {
+                        await DisplayAlert("操作提示", "上传失败", "确定");
+                    }
+                    finally
+                    {
+                        (sender as CollectionView).IsEnabled = true;
+                    }
                 }
                 else
                 {

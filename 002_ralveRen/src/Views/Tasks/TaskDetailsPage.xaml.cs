@@ -52,6 +52,8 @@ namespace ralveRen.Views.Tasks
                             return;
                         }
 
+                        try
+                        {
                         Stream fileStream = response.GetStream();
                         if (fileStream != null)
                         {
@@ -108,7 +110,15 @@ namespace ralveRen.Views.Tasks
                                 }
                             }
                         }
-                        (sender as CollectionView).IsEnabled = true;
+                        }
+                        catch (Exception)
+                        {
+                            await DisplayAlert("操作提示", "上传失败", "确定");
+                        }
+                        finally
+                        {
+                            (sender as CollectionView).IsEnabled = true;
+                        }
                     }
                     else
                     {
