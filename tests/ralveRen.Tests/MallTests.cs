@@ -261,7 +261,8 @@ public class MallTests(AppFixture app)
         Assert.Contains("-20", records);
     }
 
-    // A20: a user whose real name is not yet verified is told to wait, and nothing is applied for.
+    // A20: a user whose real name is not yet verified is told to wait; 全部提现 fills in nothing to submit, and nothing is
+    // applied for.
     [Fact]
     public void WithdrawNeedsRealName()
     {
@@ -271,6 +272,9 @@ public class MallTests(AppFixture app)
         app.Do("tab 5");
         Assert.Contains("请等待实名通过后再进行提现操作！", app.Tap("button: 提现"));
         Answer();
+        var filled = app.Tap("全部提现");
+        Assert.DoesNotContain("! error", filled);
+        Assert.Contains("提交 (disabled)", filled);
         Assert.DoesNotContain(app.Locked(d => d.ApplyFors.ToList()), a => a.UserId == u.Id);
     }
 
