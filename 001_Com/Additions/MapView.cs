@@ -1,6 +1,5 @@
-// Stand-in for the AMap SDK's Com.Amap.Api.Maps.MapView (its Map returns 001's AMap, so it lives in 001,
-// android-surface.md section 4). No map engine: the view holds one AMap (never null) and logs where it opens and
-// when it is destroyed.
+// Stand-in for the AMap SDK's Com.Amap.Api.Maps.MapView (its Map returns 001's AMap, so it lives in 001).
+// No map engine: the view holds one AMap (never null) and logs where it opens and when it is destroyed.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;

@@ -1,4 +1,4 @@
-// Stand-in for AMap track SDK pieces that must be compiled into this binding (android-surface.md section 4):
+// Stand-in for AMap track SDK pieces that must be compiled into this binding:
 // LatestPointResponse and HistoryTrackResponse (004's IOnTrackListener takes them and they return 004's
 // entities) and IOnTrackLifecycleListenerImplementor (implements 004's IOnTrackLifecycleListener).
 // No track service behind them: a latest-point answer is that of a device with no fix (not a success).

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ralveRen.Tests;
 
-// Issue 7: the account jobs A2-A7 and A24, driven through the app's pages on the console screen.
+// The account jobs, driven through the app's pages on the console screen.
 [Collection("App")]
 public class AccountTests(AppFixture app)
 {
@@ -16,7 +16,7 @@ public class AccountTests(AppFixture app)
         for (int i = 0; i < 5 && app.Screen.Render().Contains("(answer "); i++) app.Do("answer 确定");
     }
 
-    // A2 and A5's logout: a wrong password shows the failure alert; logging in after logging out works again.
+    // Login and logout: a wrong password shows the failure alert; logging in after logging out works again.
     [Fact]
     public void LoginFailsOnWrongPasswordThenLogsInOutAndInAgain()
     {
@@ -37,7 +37,7 @@ public class AccountTests(AppFixture app)
         Assert.Equal(Normal, app.Screen.Application.Properties["mobile"]);
     }
 
-    // A3: phone check on leaving the field, code sent by SMS, agreement and its article, wrong code refused.
+    // Register: phone check on leaving the field, code sent by SMS, agreement and its article, wrong code refused.
     [Fact]
     public void RegisterWithSmsCode()
     {
@@ -71,7 +71,7 @@ public class AccountTests(AppFixture app)
         app.Logout();
     }
 
-    // A4: an empty form and differing passwords are refused, the code is sent, then the new password logs in.
+    // Reset password: an empty form and differing passwords are refused, the code is sent, then the new password logs in.
     [Fact]
     public void ResetPassword()
     {
@@ -98,7 +98,7 @@ public class AccountTests(AppFixture app)
         app.LoginAs(user.Mobile, "newpass1");
     }
 
-    // A5: the 我的 tab shows the user, the statistics and both menus, whose items open their lists.
+    // Profile: the 我的 tab shows the user, the statistics and both menus, whose items open their lists.
     [Fact]
     public void MyCentreShowsStatisticsAndMenus()
     {
@@ -118,7 +118,7 @@ public class AccountTests(AppFixture app)
         app.Home();
     }
 
-    // A6: a cancelled photo pick changes nothing; the picked avatar, name and sex are saved.
+    // Edit profile: a cancelled photo pick changes nothing; the picked avatar, name and sex are saved.
     [Fact]
     public void EditProfileAndAvatar()
     {
@@ -142,7 +142,7 @@ public class AccountTests(AppFixture app)
         app.Logout();
     }
 
-    // A7: the status page, a submit without a name refused, ID card photos and submit; the state becomes 待审核.
+    // Real-name check: the status page, a submit without a name refused, ID card photos and submit; the state becomes 待审核.
     [Fact]
     public void RealNameVerification()
     {
@@ -171,7 +171,7 @@ public class AccountTests(AppFixture app)
         app.Logout();
     }
 
-    // A24: an empty feedback is refused, a filled one is saved and listed; the settings page logs out.
+    // Feedback and settings: an empty feedback is refused, a filled one is saved and listed; the settings page logs out.
     [Fact]
     public void FeedbackHistoryAndSettingsLogout()
     {

@@ -4,7 +4,7 @@ using Record = RalveRen.Server.Record;
 
 namespace ralveRen.Tests;
 
-// Issue 10 / A27: the admin jobs, reached from 我的 -> 管理中心 (DefaultPage) as the seed administrator.
+// The admin jobs, reached from 我的 -> 管理中心 (DefaultPage) as the seed administrator.
 // Data another job makes (a published task, a taken schedule, a complaint, a withdrawal, a real-name request)
 // is put straight into the server's store in the arrange step.
 [Collection("App")]

@@ -1,4 +1,4 @@
-// Issue 9: the mall, order, wallet and chat jobs A17-A23 and A25, driven through the app's pages on the console screen.
+// The mall, order, wallet and chat jobs, driven through the app's pages on the console screen.
 using System.Net.WebSockets;
 using System.Text;
 using System.Text.Json;
@@ -32,7 +32,7 @@ public class MallTests(AppFixture app)
         return app.Screen.WaitFor("立即购买");
     }
 
-    // A18: mall (each product with its first image), product page and its comment (empty first), its store page;
+    // Mall (each product with its first image), product page and its comment (empty first), its store page;
     // the store's call record, comment (too short first) and map navigation.
     [Fact]
     public void MallProductAndStore()
@@ -72,7 +72,7 @@ public class MallTests(AppFixture app)
         Assert.Contains("[ExternalMaps] navigate to 文山三七特产店 at 23.3792,104.24", text.ToString());
     }
 
-    // A19: favourite, cart (add three, remove one, raise a count), confirm the order with the default address,
+    // Favourite, cart (add three, remove one, raise a count), confirm the order with the default address,
     // WeChat and Alipay (the billing stand-ins answer unpaid): one unpaid order with the counted total.
     [Fact]
     public void CartToOrderPaidOnlineStaysUnpaid()
@@ -116,7 +116,7 @@ public class MallTests(AppFixture app)
         Assert.Equal(0m, u.Balance);
     }
 
-    // A19 buy now by balance: refused when the balance is short (the order stays unpaid), paid when it covers the price.
+    // Buy now by balance: refused when the balance is short (the order stays unpaid), paid when it covers the price.
     [Fact]
     public void BuyNowByBalance()
     {
@@ -142,7 +142,7 @@ public class MallTests(AppFixture app)
         Assert.Equal(30.1m, u.Balance);
     }
 
-    // A22 from the order page: add two addresses (the first save without a name is refused), edit one,
+    // Addresses, from the order page: add two addresses (the first save without a name is refused), edit one,
     // choose the other for the order, delete the first.
     [Fact]
     public void AddressesForAnOrder()
@@ -191,7 +191,7 @@ public class MallTests(AppFixture app)
         Assert.DoesNotContain("张三", app.Screen.Render());
     }
 
-    // A21 from the withdraw page with no card (404 → the bind prompt): add two cards (a missing branch is refused),
+    // Cards, from the withdraw page with no card (404 → the bind prompt): add two cards (a missing branch is refused),
     // edit one, choose the other as default, delete one.
     [Fact]
     public void BankCards()
@@ -233,7 +233,7 @@ public class MallTests(AppFixture app)
         Assert.Equal("工商银行", app.Locked(d => d.Cards.Single(c => c.UserId == u.Id).Bank));
     }
 
-    // A20 withdraw to the default card: below the minimum the button stays disabled; 20 goes out as 19.80 + 0.20 fee,
+    // Withdraw to the default card: below the minimum the button stays disabled; 20 goes out as 19.80 + 0.20 fee,
     // shows in the withdrawal history and, frozen, in the money records.
     [Fact]
     public void WithdrawToDefaultCard()
@@ -261,7 +261,7 @@ public class MallTests(AppFixture app)
         Assert.Contains("-20", records);
     }
 
-    // A20: a user whose real name is not yet verified is told to wait; 全部提现 fills in nothing to submit, and nothing is
+    // Withdraw: a user whose real name is not yet verified is told to wait; 全部提现 fills in nothing to submit, and nothing is
     // applied for.
     [Fact]
     public void WithdrawNeedsRealName()
@@ -278,7 +278,7 @@ public class MallTests(AppFixture app)
         Assert.DoesNotContain(app.Locked(d => d.ApplyFors.ToList()), a => a.UserId == u.Id);
     }
 
-    // A20 my orders: the seeded user's shipped order (the store ships in its back office, not in this app) is confirmed
+    // My orders: the seeded user's shipped order (the store ships in its back office, not in this app) is confirmed
     // from 待收货, then the seeded finished order is commented on from 已完成 (empty first).
     [Fact]
     public void ConfirmReceiptAndComment()
@@ -300,7 +300,7 @@ public class MallTests(AppFixture app)
         Assert.Contains(app.Locked(d => d.Comments.ToList()), c => c.HostId == finished && c.Content == "咖啡豆很新鲜");
     }
 
-    // A23: the favourites list opens a product and removes a favourite.
+    // The favourites list opens a product and removes a favourite.
     [Fact]
     public void FavouritesListOpenAndRemove()
     {
@@ -341,7 +341,7 @@ public class MallTests(AppFixture app)
         Assert.Equal(SanqiStore, app.Locked(d => d.Attentions.Single(a => a.UserId == u.Id).HostId));
     }
 
-    // A25: the reward page (invitee count, the QR code path) and the invite page (referrer, invitees: the box of the one
+    // The reward page (invitee count, the QR code path) and the invite page (referrer, invitees: the box of the one
     // who has logged in, so has a push registration id, is checked).
     [Fact]
     public void InviteAndReward()
@@ -363,7 +363,7 @@ public class MallTests(AppFixture app)
         Assert.Matches($@"label: {invitee.UserName}\n  label: [^\n]*\n  \[\d+\] checkbox: \[ \]", page);
     }
 
-    // A17: the other user (customer service) writes first; the conversation list shows it, the chat shows the history,
+    // Chat: the other user (customer service) writes first; the conversation list shows it, the chat shows the history,
     // a text and a picture go to the other user over the WebSocket, and the reply appears in the chat.
     [Fact]
     public async Task ChatWithAnotherUser()

@@ -5,11 +5,11 @@ namespace ralveRen.Tests;
 [Collection("App")]
 public class StartTests(AppFixture app)
 {
-    // Issue 2: the app starts and picks its theme from the device (the console device is light).
+    // The app starts and picks its theme from the device (the console device is light).
     [Fact]
     public void StartPicksTheme() => Assert.Equal("LightTheme", app.Screen.Application.Properties["theme"]);
 
-    // Issue 5: the launcher ran MainActivity.OnCreate to its end (the track client comes last but one), and the tabs switch.
+    // The launcher ran MainActivity.OnCreate to its end (the track client comes last but one), and the tabs switch.
     [Fact]
     public void StartRunsMainActivityThrough()
     {
@@ -18,7 +18,7 @@ public class StartTests(AppFixture app)
         Assert.Contains("tabs: 1 首页 | 2 排行 | 3 发布 | 4 消息 | 5 我的*", app.Do("tab 5"));
     }
 
-    // Issue 6 / A1: with the setting, 首页 shows the server's adverts, notices, menus and online tasks.
+    // With the setting, 首页 shows the server's adverts, notices, menus and online tasks.
     [Fact]
     public void HomeShowsServerData()
     {

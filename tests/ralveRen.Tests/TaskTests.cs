@@ -1,5 +1,5 @@
-// Issue 8: the task jobs A1, A8-A13, A15, HistoryPage and the push route to a task, driven through the app's pages on
-// the console screen (A14, A16 and A26 are in TaskTests2 and AndroidTests).
+// The task jobs, HistoryPage and the push route to a task, driven through the app's pages on the console screen
+// (complaint, rank and errand map are in TaskTests2 and AndroidTests).
 // Each test works on tasks of its own (added to the server's data with a unique caption), so the seeded tasks stay as other tests expect.
 using RalveRen.Server;
 using Xunit;
@@ -85,7 +85,7 @@ public class TaskTests(AppFixture app)
         app.Screen.WaitFor("任务佣金");
     }
 
-    // A1: the search box finds an online task by keyword (TaskSearchHandler's own client) and opens it; the task carries
+    // Search: the search box finds an online task by keyword (TaskSearchHandler's own client) and opens it; the task carries
     // a step with a sample photo, as step tasks do.
     [Fact]
     public void SearchFindsTaskAndOpensIt()
@@ -124,7 +124,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A8, ordinary task (ReleasePage): a count of 0 is refused by the server; a filled form with a cover and a photo is
+    // Publish an ordinary task (ReleasePage): a count of 0 is refused by the server; a filled form with a cover and a photo is
     // saved as 未支付 and opens the payment page for its total.
     [Fact]
     public void PublishOrdinaryTask()
@@ -159,7 +159,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A8, errand (RunerPage): a saved address for the pickup, a new one found with Search for the delivery; saving
+    // Publish an errand (RunerPage): a saved address for the pickup, a new one found with Search for the delivery; saving
     // without a caption is refused by the page's own check.
     [Fact]
     public void PublishErrandWithSavedAndNewAddress()
@@ -201,7 +201,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A8, step-by-step task (FlowPage then StepsPage): a step needs a name and a description; two steps are saved with the task.
+    // Publish a step-by-step task (FlowPage then StepsPage): a step needs a name and a description; two steps are saved with the task.
     [Fact]
     public void PublishStepTask()
     {
@@ -236,7 +236,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A10 and A13: a task of another level, or with no place left, is refused by the page's checks; a task of the user's
+    // Take a task: a task of another level, or with no place left, is refused by the page's checks; a task of the user's
     // level is taken and shows among the user's 待提交 tasks.
     [Fact]
     public void TakeTaskChecksLevelThenTakes()
@@ -280,7 +280,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A11: proof with two photos is submitted and waits for the publisher's audit.
+    // Submit proof: proof with two photos is submitted and waits for the publisher's audit.
     [Fact]
     public void SubmitProofWithPhotos()
     {
@@ -301,7 +301,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A15: the publisher passes one taker's proof (the taker is paid) and refuses another's.
+    // Audit proof: the publisher passes one taker's proof (the taker is paid) and refuses another's.
     [Fact]
     public void PublisherPassesAndRefusesProof()
     {
@@ -324,7 +324,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A12: a user with no money cannot pay by balance; Alipay (the billing stand-in) answers unpaid and the task stays
+    // Pay: a user with no money cannot pay by balance; Alipay (the billing stand-in) answers unpaid and the task stays
     // 未支付; once a completed task has paid the user, the balance pays the task and it goes to review.
     [Fact]
     public void PayTaskByAlipayThenByEarnedBalance()
@@ -376,7 +376,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A12, give up: the confirmation's 坚持完成 keeps the task; 确认放弃 drops it and gives its place back.
+    // Give up: the confirmation's 坚持完成 keeps the task; 确认放弃 drops it and gives its place back.
     [Fact]
     public void GiveUpTakenTask()
     {
@@ -397,7 +397,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A9: an online task is paused, played again, paused and rolled back for a refund.
+    // Manage a task: an online task is paused, played again, paused and rolled back for a refund.
     [Fact]
     public void PausePlayAndRollBackOwnTask()
     {
@@ -429,7 +429,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A9: an unpaid task is edited and saved, gets a new trade code to pay again, and is deleted.
+    // Manage a task: an unpaid task is edited and saved, gets a new trade code to pay again, and is deleted.
     [Fact]
     public void EditPayAgainAndDeleteUnpaidTask()
     {
@@ -456,7 +456,7 @@ public class TaskTests(AppFixture app)
         app.Home();
     }
 
-    // A9: a step of an own task is edited on SinglePage and saved with PUT Steps.
+    // Manage a task: a step of an own task is edited on SinglePage and saved with PUT Steps.
     [Fact]
     public void EditStepOfOwnTask()
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ralveRen.Tests;
 
-// Issue 8, second part: branches of A14 (complaint), A16 (rank) and A26 (errand map) that TaskTests and AndroidTests
+// Branches of the complaint, rank and errand map jobs that TaskTests and AndroidTests
 // leave out, driven through the app's pages on the console screen. Setup takes tasks through the server's own endpoints.
 [Collection("App")]
 public class TaskJobsTests2(AppFixture app)
@@ -34,7 +34,7 @@ public class TaskJobsTests2(AppFixture app)
         return t;
     }
 
-    // A14: a cancelled pick adds nothing, two photos go before the add tile; reopened, the pending complaint is
+    // Complaint: a cancelled pick adds nothing, two photos go before the add tile; reopened, the pending complaint is
     // shown with its text and photos and no add tile.
     [Fact]
     public void ComplainWithPhotos()
@@ -84,7 +84,7 @@ public class TaskJobsTests2(AppFixture app)
         }
     }
 
-    // A16: the 排行 tab ranks today's earners and shows the user's own money; logged out it shows zeros.
+    // Rank: the 排行 tab ranks today's earners and shows the user's own money; logged out it shows zeros.
     [Fact]
     public void RankShowsEarnersAndMyFinance()
     {
@@ -118,7 +118,7 @@ public class TaskJobsTests2(AppFixture app)
         app.Home();
     }
 
-    // A26 without a device fix: the errand's map still shows both addresses, with no route and no error.
+    // Errand map without a device fix: the errand's map still shows both addresses, with no route and no error.
     [Fact]
     public void MapWithoutDeviceLocationShowsPinsOnly()
     {
