@@ -1,4 +1,4 @@
-// Added: the photo tile template that TaskAuditPage.3 (LoadStepTemplate) names but no file defines;
+// Added: the photo tile template that TaskAuditPage.StepTemplate (LoadStepTemplate) names but no file defines;
 // its body is the 105x105 Link image of TaskAuditPage.4, which is left out of the build.
 using Xamarin.Forms;
 

@@ -1,4 +1,4 @@
-// Added: hands the code-built templates of ProductDetail.cs (picture) and ProductDetail.2 (comment
+// Added: hands the code-built templates of ProductDetail.cs (picture) and ProductDetail.CommentTemplate (comment
 // row) to the views of ProductDetail.xaml, which binds them through these two properties.
 using Xamarin.Forms;
 

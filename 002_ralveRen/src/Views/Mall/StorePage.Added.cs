@@ -1,7 +1,7 @@
-// Added: the three template loaders that StorePage.2 (InitializeComponent) names but no file defines.
-// Album and comment rows use the templates of StorePage.3 and StorePage.6; the product row is the
+// Added: the three template loaders that StorePage.Layout (InitializeComponent) names but no file defines.
+// Album and comment rows use the templates of StorePage.ImageTemplate and StorePage.CommentTemplate; the product row is the
 // product card of StorePage.xaml (left out of the build: it is not the store page) with the tag
-// template of StorePage.5.
+// template of StorePage.TagTemplate.
 using Xamarin.Forms;
 
 namespace ralveRen.Views.Mall

@@ -1,6 +1,6 @@
-// Added: the template loaders that OrderList.2 (InitializeComponent) and the `ci` row of OrderList.4
-// name but no file defines. The status chip is OrderList.3's CreateItemTemplate, the order line is
-// OrderList.6's OrderItemTemplate.
+// Added: the template loaders that OrderList.Layout (InitializeComponent) and the `OrderTemplate` row of OrderList.OrderTemplate
+// name but no file defines. The status chip is OrderList.StatusTemplate's CreateItemTemplate, the order line is
+// OrderList.OrderItemTemplate's OrderItemTemplate.
 namespace ralveRen.Views.Orders
 {
     public partial class OrderList
@@ -12,16 +12,16 @@ namespace ralveRen.Views.Orders
 
         object LoadOrderTemplate()
         {
-            return new ci { root = this, parentValues = new object[] { OrderCtl, this } }.LoadDataTemplate();
+            return new OrderTemplate { root = this, parentValues = new object[] { OrderCtl, this } }.LoadDataTemplate();
         }
 
-        private sealed partial class ci
+        private sealed partial class OrderTemplate
         {
             public OrderList root;
             public object[] parentValues;
         }
 
-        private sealed class cj
+        private sealed class OrderItemsTemplate
         {
             public OrderList root;
             public object[] parentValues;

@@ -1,4 +1,4 @@
-// Added: the field that the code-built item row of OrderPage.3 reads; OrderPage hands that row to ItemCtl,
+// Added: the field that the code-built item row of OrderPage.ItemTemplate reads; OrderPage hands that row to ItemCtl,
 // whose XAML item template is empty.
 namespace ralveRen.Views.Orders
 {

@@ -29,7 +29,7 @@ namespace ralveRen.Views.Tasks
             return grid;
         });
 
-        async void lg(System.Object sender, SelectionChangedEventArgs e)
+        async void Photo_SelectionChanged(System.Object sender, SelectionChangedEventArgs e)
         {
             var current = e.CurrentSelection.FirstOrDefault();
 

@@ -1,6 +1,6 @@
-// Added: hands the code-built templates of SchedulePage.3 (step row) and SchedulePage.4 (photo) to the
+// Added: hands the code-built templates of SchedulePage.ScheduleItemTemplate (step row) and SchedulePage.LinkImageTemplate (photo) to the
 // views of SchedulePage.xaml, which binds them through StepTemplate and PhotoTemplate, and the loader
-// members SchedulePage.3 names but no file defines.
+// members SchedulePage.ScheduleItemTemplate names but no file defines.
 using Xamarin.Forms;
 
 namespace ralveRen.Views.Tasks

@@ -1,6 +1,6 @@
-// Added: hands the code-built templates of TaskDetailsPage.3 (step row) and TaskDetailsPage.4 (photo)
+// Added: hands the code-built templates of TaskDetailsPage.TaskTemplate (step row) and TaskDetailsPage.ImageTemplates (photo)
 // to the views of TaskDetailsPage.xaml, which binds them through StepTemplate and PhotoTemplate, and
-// the photo template that TaskDetailsPage.3 names but no file defines.
+// the photo template that TaskDetailsPage.TaskTemplate names but no file defines.
 using Xamarin.Forms;
 
 namespace ralveRen.Views.Tasks

@@ -14,7 +14,7 @@ namespace ralveRen.Views.Admin
         /// Awaiting the alert first keeps the page open until the message is dismissed. Only then
         /// does it return to the previous screen.
         /// </summary>
-        async void vw(TaskAuditViewModel sender, string arg)
+        async void OnAuditMessage(TaskAuditViewModel sender, string arg)
         {
             await DisplayAlert("操作提示", arg, "确定");
             await Navigation.PopAsync();

@@ -14,7 +14,7 @@ namespace ralveRen.Views.Orders
 {
     public partial class OrderList : ContentPage
     {
-        private sealed partial class ci
+        private sealed partial class OrderTemplate
         {
             internal object LoadDataTemplate()
             {
@@ -69,7 +69,7 @@ namespace ralveRen.Views.Orders
                 // element outward.
                 var detailValues = new object[parentValues.Length + 3];
                 Array.Copy(parentValues, 0, detailValues, 3, parentValues.Length);
-                var detailLoader = new cj();
+                var detailLoader = new OrderItemsTemplate();
                 detailLoader.parentValues = detailValues;
                 detailLoader.root = root;
                 var detailTemplate = new DataTemplate(detailLoader.LoadDataTemplate);

@@ -19,7 +19,7 @@ namespace ralveRen.Views.Tasks
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        async private void qh(object sender, SelectionChangedEventArgs e)
+        async private void Photo_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Selection is cleared at the end so tapping the same item again raises the event
             // again.
