@@ -1,4 +1,4 @@
-// Stand-in for the AMap location and geofence Java SDK classes that the 004 binding names but does not hold:
+// Stand-in for the AMap location and geofence Java SDK classes that the ComAmapApi binding names but does not hold:
 // AMapLocation, AMapLocationClientOption (+ its Java enums AMapLocationMode, AMapLocationPurpose), GeoFence.
 // No location hardware behind it: an AMapLocation is a device with no fix (non-zero ErrorCode, 0/0).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the AMap 3D map Java SDK classes that the 001 binding names but does not hold
+// Stand-in for the AMap 3D map Java SDK classes that the Com binding names but does not hold
 // (Com.Amap.Api.Maps: AMapOptions, UiSettings, CameraUpdate, Projection; Com.Amap.Api.Maps.Model.*;
 // Com.Renlera.* engine interfaces). No map engine behind them: options objects keep what they are given,
 // overlay objects are plain wrappers returned by the (JVM-less) binding calls.
@@ -168,7 +168,7 @@ namespace Com.Amap.Api.Maps.Model
     [Register("com/amap/api/maps/model/TileOverlay", DoNotGenerateAcw = true)]
     public sealed class TileOverlay : Java.Lang.Object { internal TileOverlay(IntPtr r, JniHandleOwnership t) : base(r, t) { } }
 
-    // Option objects 001 only passes through.
+    // Option objects Com only passes through.
     [Register("com/amap/api/maps/model/ArcOptions", DoNotGenerateAcw = true)] public sealed class ArcOptions : Java.Lang.Object { }
     [Register("com/amap/api/maps/model/CircleOptions", DoNotGenerateAcw = true)] public sealed class CircleOptions : Java.Lang.Object { }
     [Register("com/amap/api/maps/model/CrossOverlayOptions", DoNotGenerateAcw = true)] public class CrossOverlayOptions : Java.Lang.Object { }

@@ -1,4 +1,4 @@
-// Stand-in for the AMap track (Gaode "Yingyan") Java SDK classes that the 004 binding names but does not hold:
+// Stand-in for the AMap track (Gaode "Yingyan") Java SDK classes that the ComAmapApi binding names but does not hold:
 // TrackParam, the query request/response classes, TrackPoint and the lifecycle callback event args.
 // No SDK behind them: requests only carry their ids; responses are plain wrappers.
 using System;

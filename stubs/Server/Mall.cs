@@ -1,5 +1,5 @@
 // Stand-in for the app's backend (not in the repo): the mall - products, stores, comments, cart (Shopings),
-// orders, favourites and follows (Attentions), as 002's Sales/ProductDetail/Store/ShoppingCart/Order view models call them.
+// orders, favourites and follows (Attentions), as ralveRen's Sales/ProductDetail/Store/ShoppingCart/Order view models call them.
 namespace RalveRen.Server;
 
 public static class MallEndpoints

@@ -1,5 +1,5 @@
 // Stand-in for the app's backend (not in the repo): the wire models, shaped as the client
-// (002_ralveRen/src/Models and the view models) sends them in PascalCase and reads them in camelCase.
+// (ralveRen/src/Models and the view models) sends them in PascalCase and reads them in camelCase.
 using System.Text.Json.Serialization;
 
 namespace RalveRen.Server;

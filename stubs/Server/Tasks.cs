@@ -1,5 +1,5 @@
 // Stand-in for the app's backend (not in the repo): tasks (publish, audit, take, submit, audit, pay out,
-// refund), schedules, complaints and arbitration, albums, photos and steps, as 002's task view models call them.
+// refund), schedules, complaints and arbitration, albums, photos and steps, as ralveRen's task view models call them.
 namespace RalveRen.Server;
 
 public static class TaskEndpoints

@@ -1,5 +1,5 @@
 // Stand-in for the app's backend (not in the repo): accounts (register, log in, profile, real-name audit,
-// invitations) and the SMS gateway endpoints, as 002's Login/Register/User/Info/Validate/Member view models call them.
+// invitations) and the SMS gateway endpoints, as ralveRen's Login/Register/User/Info/Validate/Member view models call them.
 using QRCoder;
 
 namespace RalveRen.Server;

@@ -1,4 +1,4 @@
-// The Android-side jobs joined to their host (003): WeChat pay and share, Alipay, saving a picture,
+// The Android-side jobs joined to their host (ralveRen.Droid): WeChat pay and share, Alipay, saving a picture,
 // the map and web renderers, the push registration id at start.
 using System.Text.RegularExpressions;
 using Com.Tencent.Mm.Opensdk.Modelbase;

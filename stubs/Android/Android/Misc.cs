@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Util (Log, Pair), Android.Graphics (Bitmap, Color), Android.Media
-// (MediaScannerConnection), Android.Webkit (WebView, WebViewClient), and the namespaces 003 only names
+// (MediaScannerConnection), Android.Webkit (WebView, WebViewClient), and the namespaces ralveRen.Droid only names
 // in using directives (Android.Net.Http, Android.Text, Android.Text.Style).
 // Log writes "D/tag: message" to the console's error stream (logcat); the media scan is only logged.
 using System;

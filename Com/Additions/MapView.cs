@@ -1,4 +1,4 @@
-// Stand-in for the AMap SDK's Com.Amap.Api.Maps.MapView (its Map returns 001's AMap, so it lives in 001).
+// Stand-in for the AMap SDK's Com.Amap.Api.Maps.MapView (its Map returns Com's AMap, so it lives in Com).
 // No map engine: the view holds one AMap (never null) and logs where it opens and when it is destroyed.
 using Android.Content;
 using Android.OS;

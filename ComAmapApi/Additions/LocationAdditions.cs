@@ -1,5 +1,5 @@
 // Stand-in for the AMap location SDK's AMapLocationClient, compiled into this binding because it takes
-// 004's IAMapLocationListener.
+// ComAmapApi's IAMapLocationListener.
 // No location engine behind it (JNI calls reach no JVM): options and listener are accepted, no fix is ever delivered.
 using System;
 using Android.Content;

@@ -1,6 +1,6 @@
 // Stand-in for the rest of the generated Com.Amap.Api.Maps.AMap binding (the part missing from src/Amap/Api/Maps/AMap.cs):
-// its JNI member table, the nested listener interfaces, and the members 003 calls. A partial class cannot span
-// assemblies, so this half lives in 001. No map engine: the map keeps its settings
+// its JNI member table, the nested listener interfaces, and the members ralveRen.Droid calls. A partial class cannot span
+// assemblies, so this half lives in Com. No map engine: the map keeps its settings
 // in .NET and logs the markers it is given.
 using System;
 using Android.Runtime;

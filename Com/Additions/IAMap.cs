@@ -1,5 +1,5 @@
 // Stand-in for the generated Com.Renlera.Amap.Mapcore.Interfaces.IAMap binding interface: the members that the
-// IAMapInvoker slices in src/ implement (its listener parameters are 001's AMap.IOn...Listener, so it lives in 001).
+// IAMapInvoker slices in src/ implement (its listener parameters are Com's AMap.IOn...Listener, so it lives in Com).
 using Android.Runtime;
 using Com.Amap.Api.Maps;
 using Com.Amap.Api.Maps.Model;

@@ -1,6 +1,6 @@
 // Stand-in for AMap track SDK pieces that must be compiled into this binding:
-// LatestPointResponse and HistoryTrackResponse (004's IOnTrackListener takes them and they return 004's
-// entities) and IOnTrackLifecycleListenerImplementor (implements 004's IOnTrackLifecycleListener).
+// LatestPointResponse and HistoryTrackResponse (ComAmapApi's IOnTrackListener takes them and they return ComAmapApi's
+// entities) and IOnTrackLifecycleListenerImplementor (implements ComAmapApi's IOnTrackLifecycleListener).
 // No track service behind them: a latest-point answer is that of a device with no fix (not a success).
 using System;
 using Android.Runtime;
