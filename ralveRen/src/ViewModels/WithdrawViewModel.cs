@@ -192,7 +192,7 @@ namespace ralveRen.ViewModels
                 if (Amount >= Rule.Lines && Amount <= Balance)
                 {
                     //发起提现申请
-                    this.ApplyFor.Cost = (decimal)Math.Round((double)((double)Amount * Rule.Rate), 2);
+                    this.ApplyFor.Cost = (decimal)Math.Round((double)Amount * Rule.Rate, 2);
 
                     // The submitted amount is net of the fee: 200 − 1.2 = 198.8.
                     this.ApplyFor.Amount = Amount - this.ApplyFor.Cost;
