@@ -8,8 +8,11 @@ public static class UserEndpoints
 {
     public static void Map(RouteGroupBuilder api, Store db)
     {
-        api.MapGet("/Users/Login", (string userName, string password, string registrationId) =>
+        // The password comes in the form body, never in the address.
+        api.MapPost("/Users/Login", async (HttpRequest req) =>
         {
+            var form = await req.ReadFormAsync();
+            string userName = form["userName"], password = form["password"], registrationId = form["registrationId"];
             var u = db.Users.FirstOrDefault(x => (x.Mobile == userName || x.UserName == userName) && x.Password == password);
             if (u == null) return Results.Unauthorized();
             if (!string.IsNullOrEmpty(registrationId)) u.RegistrationId = registrationId;
@@ -33,8 +36,9 @@ public static class UserEndpoints
             return Results.Created($"/api/Users/{u.Id}", u.Safe());
         });
 
-        api.MapPost("/Users/resetPassword", (string mobile, string password) =>
+        api.MapPost("/Users/resetPassword", async (string mobile, HttpRequest req) =>
         {
+            string password = (await req.ReadFormAsync())["password"];
             var u = db.Users.FirstOrDefault(x => x.Mobile == mobile);
             if (u == null || string.IsNullOrEmpty(password)) return Results.Ok(false);
             u.Password = password;

@@ -45,7 +45,7 @@ namespace ralveRen.ViewModels
                 }
                 RestRequest request = new RestRequest("api/Users/resetPassword", Method.POST);
                 request.AddParameter("mobile", mobile, ParameterType.QueryString);
-                request.AddParameter("password", password, ParameterType.QueryString);
+                request.AddParameter("password", password, ParameterType.GetOrPost);
                 if (restClient.Execute<Boolean>(request).Data == true)
                 {
                     MessagingCenter.Send<ForgotPasswordViewModel, string>(this, "Navb", "密码重置成功！");

@@ -32,9 +32,9 @@ namespace ralveRen.ViewModels
             {
                 if (!string.IsNullOrEmpty(Mobile) && !string.IsNullOrEmpty(Password))
                 {
-                    var request = new RestRequest("api/Users/Login");
+                    var request = new RestRequest("api/Users/Login", Method.POST);
                     // Both fields are trimmed, so leading and trailing spaces are never sent to
-                    // the server.
+                    // the server; as a POST they go in the form body, not the address.
                     request.AddParameter("userName", Mobile.Trim());
                     request.AddParameter("password", Password.Trim());
                     request.AddParameter("registrationId", App.RegistrationId);
