@@ -51,9 +51,8 @@ namespace ralveRen
                     stringBuilder.Append(value);
                     stringBuilder.Append(",");
                 }
-                // The check is a substring match over the joined "key:value," text, so "10000"
-                // counts anywhere, in any key or value, not only in one status field.
-                if (stringBuilder.ToString().Contains("10000"))
+                // Only the SDK's status code tells the result: 9000 is a completed payment.
+                if (args.TryGetValue("resultStatus", out string status) && status == "9000")
                     await DisplayAlert("操作提示", "支付成功！", "确定");
                 else
                     await DisplayAlert("操作提示", "支付失败！", "确定");

@@ -75,6 +75,11 @@ public class AndroidTests(AppFixture app)
         Assert.Equal(("支付宝支付", 30m, false), (app.Data.Trades[code].Channel, app.Data.Trades[code].Amount, app.Data.Trades[code].Done));
         Assert.Equal(balance, app.Data.Users.Single(u => u.Mobile == User).Balance);
         app.Home();
+        // A failed result whose amount holds 10000 is still a failure.
+        Xamarin.Forms.MessagingCenter.Send(new object(), "Payed", (IDictionary<string, string>)new Dictionary<string, string>
+            { { "resultStatus", "4000" }, { "memo", "订单支付失败" }, { "result", "{\"total_amount\":\"10000.00\"}" } });
+        Assert.Contains("支付失败！", app.Screen.WaitFor("支付失败！"));
+        app.Home();
     }
 
     // WeChat share from the invite page: the link with the user's invitation code goes to the SDK.
