@@ -19,8 +19,17 @@ namespace ralveRen.Droid
     {
         class XamWebViewClient : WebViewClient
         {
+            readonly XamlWebViewRenderer _renderer;
+
+            public XamWebViewClient(XamlWebViewRenderer renderer)
+            {
+                _renderer = renderer;
+            }
+
             public async override void OnPageFinished(Android.Webkit.WebView view, string url)
             {
+                // The element shown when this page finished, even if the renderer is detached meanwhile.
+                var _xwebView = _renderer._xwebView;
                 if (_xwebView != null)
                 {
                     int count = 10;
@@ -36,9 +45,9 @@ namespace ralveRen.Droid
         }
 
         /// <summary>
-        /// Static, so every instance's client writes to the most recently attached element.
+        /// This renderer's element; its own client sets its height.
         /// </summary>
-        static XamlWebView _xwebView;
+        XamlWebView _xwebView;
         Android.Webkit.WebView _webView;
 
         public XamlWebViewRenderer(Context context) : base(context)
@@ -53,7 +62,7 @@ namespace ralveRen.Droid
             // Attach the client only on first attach; later element swaps reuse the existing one.
             if (e.OldElement == null)
             {
-                _webView.SetWebViewClient(new XamWebViewClient());
+                _webView.SetWebViewClient(new XamWebViewClient(this));
             }
         }
     }
