@@ -28,7 +28,7 @@ namespace ralveRen.ViewModels
                 Title = "更新银行卡";
                 IsUpdate = true;
                 // The existing card loads on a pool thread, so Card stays null until LoadCard
-                // finishes and Save before then throws and is swallowed by the catch.
+                // has set it on the UI thread, and Save before then throws and is swallowed by the catch.
                 ThreadPool.QueueUserWorkItem( o => {
                     LoadCard((Guid)id);
                 });
@@ -101,7 +101,11 @@ namespace ralveRen.ViewModels
                 RestRequest restRequest = new RestRequest($"api/Cards/{cardId}", Method.GET);
                 var restResponse = restClient.Execute(restRequest);
                 if (restResponse.StatusCode == System.Net.HttpStatusCode.OK)
-                    Card = JsonSerializer.Deserialize<Card>(restResponse.Content, options);
+                {
+                    var loaded = JsonSerializer.Deserialize<Card>(restResponse.Content, options);
+                    // Set on the UI thread, since the page's fields are bound to it.
+                    Device.BeginInvokeOnMainThread(() => Card = loaded);
+                }
             }
             catch (Exception) {
             }
