@@ -49,6 +49,12 @@ public class MallTests(AppFixture app)
         app.Type("说说您的看法", "粉质细腻");
         Assert.Contains("评论成功！", app.Tap("button: 发表"));
         Answer();
+        // A second comment from the same draft leaves the first as it was posted.
+        var detail = (ralveRen.ViewModels.ProductDetailViewModel)((Xamarin.Forms.Shell)app.Screen.Application.MainPage).CurrentPage.BindingContext;
+        app.Type("说说您的看法", "颗粒均匀");
+        Assert.Contains("评论成功！", app.Tap("button: 发表"));
+        Answer();
+        Assert.Equal(new[] { "颗粒均匀", "粉质细腻" }, detail.Comments.Take(2).Select(c => c.Content));
         var store = app.Tap("文山三七特产店");
         Assert.Contains("文山本地三七种植户直营。", store);
         Assert.Contains("image: https://shop.example/upload/products/flower1.jpg\n  label: 三七花茶 100g", store);
@@ -70,6 +76,29 @@ public class MallTests(AppFixture app)
         try { app.Tap("ic_action_location.png"); }
         finally { Console.SetOut(output); }
         Assert.Contains("[ExternalMaps] navigate to 文山三七特产店 at 23.3792,104.24", text.ToString());
+
+        // A product without a market price: 立即购买 opens nothing and throws nothing; one whose details are
+        // missing tells the user it could not be loaded.
+        var chili = app.Locked(d => d.Products.Single(p => p.Caption == "丘北干辣椒 500g"));
+        var (price, details) = (chili.MarketPrice, chili.Details);
+        try
+        {
+            app.Locked(d => chili.MarketPrice = null);
+            OpenProduct("丘北干辣椒 500g");
+            var screen = app.Tap("立即购买");
+            Assert.DoesNotContain("! error", screen);
+            Assert.Contains("立即购买", screen);
+            app.Locked(d => chili.Details = null);
+            app.Home();
+            app.Tap("进入商城");
+            app.Screen.WaitFor("丘北干辣椒 500g");
+            Assert.Contains("商品信息获取失败！", app.Tap("丘北干辣椒 500g"));
+        }
+        finally
+        {
+            app.Locked(d => (chili.MarketPrice, chili.Details) = (price, details));
+            app.Home();
+        }
     }
 
     // Favourite, cart (add three, remove one, raise a count), confirm the order with the default address,
@@ -417,5 +446,11 @@ public class MallTests(AppFixture app)
         Assert.StartsWith("/upload/users/", path);
         Assert.Contains(path, app.Screen.WaitFor(path));
         Assert.Equal(4, app.Locked(d => d.Messages.Count(m => m.FromId == u.Id || m.ToId == u.Id)));
+
+        // Leaving the chat closes its socket.
+        var chat = (ralveRen.ViewModels.ChatViewModel)((Xamarin.Forms.Shell)app.Screen.Application.MainPage).CurrentPage.BindingContext;
+        app.Do("back");
+        Assert.False(chat.IsConnected);
+        app.Home();
     }
 }

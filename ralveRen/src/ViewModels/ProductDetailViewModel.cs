@@ -56,8 +56,8 @@ namespace ralveRen.ViewModels
             };
             Comments = new ObservableCollection<Comment>();
 
-            // If GetProduct fails or returns null, Product and Thumbs stay null, and the
-            // favourite, cart and payment commands will throw when they read them.
+            // If GetProduct fails, the user is told; Product and Thumbs stay null, and the
+            // favourite, cart and payment commands then stop in their catch blocks.
             GetProduct(id);
 
             LoadComments(id);
@@ -103,9 +103,9 @@ namespace ralveRen.ViewModels
                         if (response.StatusCode == System.Net.HttpStatusCode.Created)
                         {
                             // Only a 201 counts as success here, unlike cart and favourite, which
-                            // also accept 200. The same Comment instance is inserted, so later
-                            // edits to the draft also show on this list entry.
-                            Comments.Insert(0,Comment);
+                            // also accept 200. A copy of what was sent is inserted, so later edits
+                            // to the draft leave this list entry as it was posted.
+                            Comments.Insert(0,JsonSerializer.Deserialize<Comment>(json));
                             MessagingCenter.Send<ProductDetailViewModel, string>(this, "Hi", "评论成功！");
                         }
                         else
@@ -135,38 +135,45 @@ namespace ralveRen.ViewModels
         }
 
         /// <summary>
-        /// Builds a one-item order without a server call and opens OrderPage. Count is fixed at 1,
-        /// and MarketPrice.Value throws if the product has no market price.
+        /// Builds a one-item order without a server call and opens OrderPage. Count is fixed at 1.
+        /// Without a market price or a loaded product nothing opens.
         /// </summary>
         private void ExecutePayment()
         {
-            if (Application.Current.Properties.ContainsKey("userId"))
+            try
             {
-                OrderItem item = new OrderItem()
+                if (Application.Current.Properties.ContainsKey("userId"))
                 {
-                    Id = Guid.NewGuid(),
-                    Caption = Product.Caption,
-                    Category = Product.Category,
-                    MarketPrice = Product.MarketPrice.Value,
-                    Merchant = Product.Store,
-                    ProductId = Product.Id,
-                    Specs = "",
-                    Thumb = Thumbs[Thumbs.Count - 1],
-                    CostPrice = Product.CostPrice,
-                    Count = 1,
-                    DisPrice = Product.SalePrice,
-                    OrderId = Guid.NewGuid()
-                };
+                    OrderItem item = new OrderItem()
+                    {
+                        Id = Guid.NewGuid(),
+                        Caption = Product.Caption,
+                        Category = Product.Category,
+                        MarketPrice = Product.MarketPrice.Value,
+                        Merchant = Product.Store,
+                        ProductId = Product.Id,
+                        Specs = "",
+                        Thumb = Thumbs[Thumbs.Count - 1],
+                        CostPrice = Product.CostPrice,
+                        Count = 1,
+                        DisPrice = Product.SalePrice,
+                        OrderId = Guid.NewGuid()
+                    };
 
-                List<OrderItem> orderItems = new List<OrderItem>();
-                orderItems.Add(item);
+                    List<OrderItem> orderItems = new List<OrderItem>();
+                    orderItems.Add(item);
 
-                Application.Current.MainPage.Navigation.PushAsync(new OrderPage(orderItems));
+                    Application.Current.MainPage.Navigation.PushAsync(new OrderPage(orderItems));
 
+                }
+                else
+                {
+                    Application.Current.MainPage.Navigation.PushAsync(new Login());
+                }
             }
-            else
+            catch (Exception)
             {
-                Application.Current.MainPage.Navigation.PushAsync(new Login());
+
             }
         }
 
@@ -318,10 +325,12 @@ namespace ralveRen.ViewModels
                         GetPhoneNumber(Product.StoreId);
                     }
                 }
+                else
+                    MessagingCenter.Send<object, string>(new object(), "Hi", "商品信息获取失败！");
             }
             catch (Exception ex)
             {
-
+                MessagingCenter.Send<object, string>(new object(), "Hi", "商品信息获取失败！");
             }
             finally
             {
