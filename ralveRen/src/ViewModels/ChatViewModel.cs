@@ -119,6 +119,15 @@ namespace ralveRen.ViewModels
 
         }
 
+        /// <summary>
+        /// Ends the receive loop and releases the socket once the chat page is gone.
+        /// </summary>
+        public void Close()
+        {
+            cts.Cancel();
+            client.Dispose();
+        }
+
         public async void SendMessageAsync(string message)
         {
             Message messageModel = new Message()

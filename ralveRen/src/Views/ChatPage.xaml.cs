@@ -22,6 +22,14 @@ namespace ralveRen.Views
             BindingContext = viewModel;
             
         }
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            // Taken off its navigation stack, the chat is left; a picture opened on top keeps it.
+            if (Parent == null)
+                viewModel.Close();
+        }
+
         private async void ImgBtn_Tapped(object sender, EventArgs e)
         {
             await CrossMedia.Current.Initialize();
