@@ -198,6 +198,14 @@ public class TaskTests(AppFixture app)
         var task = app.Data.Tasks.Single(t => t.Caption == caption);
         Assert.Equal(("凤凰路快递驿站", "开化广场", "张三"), (task.Pickuper.Name, task.Recipienter.Name, task.Recipienter.Contact));
         Assert.NotNull(task.Recipienter.Latitude);
+
+        // WeChat pay answers unpaid; once the user has left the payment page it no longer asks the server,
+        // so a payment noted later brings up nothing.
+        app.Tap("立即支付");
+        app.Home();
+        app.Locked(d => task.PayTime = DateTime.Now);
+        Thread.Sleep(2500);
+        Assert.DoesNotContain("支付成功！", app.Screen.Render());
         app.Home();
     }
 

@@ -243,11 +243,18 @@ namespace ralveRen.ViewModels
         }
 
         /// <summary>
+        /// Set by the page once it has left the navigation stack.
+        /// </summary>
+        public bool Closed { get; set; }
+
+        /// <summary>
         /// Timer callback: returns false to stop polling once the server answers 200 for this code,
-        /// after telling the user and returning to the root page.
+        /// after telling the user and returning to the root page, or once the page is closed.
         /// </summary>
         bool QueryPayState()
         {
+            if (Closed)
+                return false;
             RestRequest request = new RestRequest("api/SuperTasks/Query/" + Code, Method.GET);
             IRestResponse response = restClient.Execute<decimal>(request);
             if (response.StatusCode == HttpStatusCode.OK)

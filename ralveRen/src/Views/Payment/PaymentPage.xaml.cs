@@ -32,6 +32,14 @@ namespace ralveRen.Views.Payment
                  await Navigation.PopToRootAsync();
              });
         }
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            // Taken off its navigation stack, the page is gone, and its view model stops asking for the payment state.
+            if (Parent == null)
+                viewModel.Closed = true;
+        }
+
         /// <summary>
         /// CheckedChanged also fires for the button being unchecked; only the checked one reports,
         /// so the view model sees one change per pick.
