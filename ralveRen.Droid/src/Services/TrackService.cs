@@ -11,9 +11,10 @@ namespace ralveRen.Droid.Services
     public class TrackService : ITrackService
     {
         /// <summary>
-        /// Shared by every call; trackParam keeps the last parameters used.
+        /// Shared by every call, and the service the map reads latest points from; trackParam keeps
+        /// the last parameters used.
         /// </summary>
-        static long ServiceId = 0;
+        static long ServiceId = 150136;
         static TrackParam trackParam;
 
         /// <summary>

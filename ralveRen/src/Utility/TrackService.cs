@@ -14,7 +14,7 @@ namespace ralveRen.Utility
 
         public static string ServiceName = "示例出行";
 
-        public static readonly int ServiceId = 0;
+        public static readonly int ServiceId = 150136;
 
         /// <summary>
         /// Registers the mobile number as a terminal name and returns its tid, or 0 on a non-OK
