@@ -93,6 +93,10 @@ public class MallTests(AppFixture app)
             app.Tap("进入商城");
             app.Screen.WaitFor("丘北干辣椒 500g");
             Assert.Contains("商品信息获取失败！", app.Tap("丘北干辣椒 500g"));
+            Answer();
+            // The picture rotation's first turn (after five seconds) finds no pictures and passes.
+            Thread.Sleep(5500);
+            Assert.DoesNotContain("! error", app.Do("tab 1"));
         }
         finally
         {

@@ -98,8 +98,8 @@ namespace ralveRen.Views.Mall
 
         private bool ChangeItemFuc()
         {
-            // With zero or one picture there is nothing to rotate.
-            if (viewModel.Thumbs.Count >1)
+            // With no pictures (the product did not load), zero or one there is nothing to rotate.
+            if (viewModel.Thumbs?.Count >1)
             {
                 Index++;
                 // Wraps back to the first picture, so with 3 pictures Index goes 1, 2, 0.
