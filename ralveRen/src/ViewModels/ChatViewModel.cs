@@ -79,11 +79,20 @@ namespace ralveRen.ViewModels
 
 
         /// <summary>
-        /// async void: a failed connect or receive is not observed by any caller.
+        /// async void: a failed connect leaves the chat unconnected, a failed receive ends the loop;
+        /// neither is observed by any caller.
         /// </summary>
         private async void ConnectToServerAsync()
         {
-            await client.ConnectAsync(new Uri(Utility.ServerSetting.Address("wss://chat.example/ws")), cts.Token);
+            try
+            {
+                await client.ConnectAsync(new Uri(Utility.ServerSetting.Address("wss://chat.example/ws")), cts.Token);
+            }
+            catch (Exception)
+            {
+                // No network, or the chat was left before the connection was made: sending stays disabled.
+                return;
+            }
             ConnectionStateChanged();
 
             // listen for messages whilst the socket is open
