@@ -71,7 +71,7 @@ public class AccountTests(AppFixture app)
         app.Logout();
     }
 
-    // Reset password: an empty form and differing passwords are refused, the code is sent, then the new password logs in.
+    // Reset password: an empty form, differing passwords and a wrong code are refused, the code is sent, then the new password logs in.
     [Fact]
     public void ResetPassword()
     {
@@ -92,6 +92,11 @@ public class AccountTests(AppFixture app)
         app.Do("answer 确定");
         Assert.Equal("123456", user.Password);
         app.Type("确认密码", "newpass1");
+        app.Type("输入收到的验证码", "12345");
+        Assert.Contains("请填写正确的验证码。", app.Tap("button: 重置密码"));
+        app.Do("answer 确定");
+        Assert.Equal("123456", user.Password);
+        app.Type("输入收到的验证码", Store.LastSmsCode(user.Mobile));
         Assert.Contains("密码重置成功", app.Tap("button: 重置密码"));
         Assert.Contains("用户登录", app.Do("answer 确定"));
         Assert.Equal("newpass1", user.Password);

@@ -43,6 +43,12 @@ namespace ralveRen.ViewModels
                     MessagingCenter.Send<object, string>(new object(), "Hi", "两次输入密码不一致，请重新输入。");
                     return;
                 }
+                // Only the code sent to this number's phone lets the password be reset.
+                if (VerifyCode?.Trim() != Code)
+                {
+                    MessagingCenter.Send<object, string>(new object(), "Hi", "请填写正确的验证码。");
+                    return;
+                }
                 RestRequest request = new RestRequest("api/Users/resetPassword", Method.POST);
                 request.AddParameter("mobile", mobile, ParameterType.QueryString);
                 request.AddParameter("password", password, ParameterType.GetOrPost);
