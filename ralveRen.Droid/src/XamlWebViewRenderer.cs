@@ -29,8 +29,8 @@ namespace ralveRen.Droid
             public async override void OnPageFinished(Android.Webkit.WebView view, string url)
             {
                 // The element shown when this page finished, even if the renderer is detached meanwhile.
-                var _xwebView = _renderer._xwebView;
-                if (_xwebView != null)
+                var xwebView = _renderer._xwebView;
+                if (xwebView != null)
                 {
                     int count = 10;
 
@@ -39,7 +39,7 @@ namespace ralveRen.Droid
                     while (view.ContentHeight == 0 && count-- > 0)
                         await Task.Delay(50);
 
-                    _xwebView.HeightRequest = view.ContentHeight;
+                    xwebView.HeightRequest = view.ContentHeight;
                 }
             }
         }

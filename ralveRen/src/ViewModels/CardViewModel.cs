@@ -27,8 +27,8 @@ namespace ralveRen.ViewModels
             if (id != null) {
                 Title = "更新银行卡";
                 IsUpdate = true;
-                // The existing card loads on a pool thread, so Card stays null until LoadCard
-                // has set it on the UI thread, and Save before then throws and is swallowed by the catch.
+                // The existing card loads on a pool thread, so Card stays null until LoadCard has
+                // set it on the UI thread; Save before then throws and is swallowed by the catch.
                 ThreadPool.QueueUserWorkItem( o => {
                     LoadCard((Guid)id);
                 });
