@@ -41,16 +41,6 @@ namespace ralveRen
             });
             MessagingCenter.Subscribe<object, IDictionary<string, string>>(this, "Payed", async (sender, args) =>
             {
-                StringBuilder stringBuilder = new StringBuilder();
-                foreach (var key in args.Keys)
-                {
-                    string name = key;
-                    string value = args[key];
-                    stringBuilder.Append(name);
-                    stringBuilder.Append(":");
-                    stringBuilder.Append(value);
-                    stringBuilder.Append(",");
-                }
                 // Only the SDK's status code tells the result: 9000 is a completed payment.
                 if (args.TryGetValue("resultStatus", out string status) && status == "9000")
                     await DisplayAlert("操作提示", "支付成功！", "确定");
