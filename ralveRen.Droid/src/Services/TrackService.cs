@@ -11,10 +11,10 @@ namespace ralveRen.Droid.Services
     public class TrackService : ITrackService
     {
         /// <summary>
-        /// Shared by every call, and the service the map reads latest points from; trackParam keeps
-        /// the last parameters used.
+        /// Shared by every call, and the service the app's terminals and traces are registered in;
+        /// trackParam keeps the last parameters used.
         /// </summary>
-        static long ServiceId = 150136;
+        static long ServiceId = ralveRen.Utility.TrackService.ServiceId;
         static TrackParam trackParam;
 
         /// <summary>
